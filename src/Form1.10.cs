@@ -14,7 +14,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CAN_HUB.entity.structc;
-using IniUtilClass;
 
 
 namespace CAN_HUB

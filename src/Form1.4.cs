@@ -12,7 +12,6 @@ using System;
 using System.Drawing;
 using System.Threading;
 using CAN_HUB.entity;
-using CAN_HUB.entity.@const;
 using CAN_HUB.entity.structc;
 using System.IO.Ports;
 

@@ -10,9 +10,6 @@
  */
 using CAN_HUB.entity;
 using CAN_HUB.entity.structc;
-using CAN_HUB.lanuage;
-using CAN_HUB.tool;
-using CAN_HUB.util;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -16,7 +16,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using System.Text.Json;
 using System.Reflection.Emit;
 
 
@@ -28,7 +27,7 @@ using Microsoft.VisualBasic;
 using System.Drawing.Text;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using System.Data.SqlTypes;
-using static CAN_HUB.entity.structc;
+using CAN_HUB.entity.structc;
 
 namespace CAN_HUB
 {

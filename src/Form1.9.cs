@@ -563,6 +563,17 @@ namespace CAN_HUB
                 }
             }
         }
+        /// <summary>
+        /// 简体中文 and English set the language that the frame-map dialog shows; the tick marks
+        /// the choice.
+        /// </summary>
+        private void tsm_lang_Click(object sender, EventArgs e)
+        {
+            UtilParam.lang_user = (sender == tsm_lang_sim_cn) ? 0 : 1;
+            tsm_lang_sim_cn.Text = (UtilParam.lang_user == 0 ? "✔ " : "     ") + "简体中文(Chinese-Simplified)";
+            tsm_lang_en.Text = (UtilParam.lang_user == 0 ? "     " : "✔ ") + "English";
+        }
+
         //菜单栏按键功能
         private void about_ms_Click(object sender, EventArgs e)
         {

@@ -2954,14 +2954,15 @@ namespace CAN_HUB
             this.tsm_lang_sim_cn.Name = "tsm_lang_sim_cn";
             this.tsm_lang_sim_cn.Size = new System.Drawing.Size(260, 22);
             this.tsm_lang_sim_cn.Text = "✔ 简体中文(Chinese-Simplified)";
+            this.tsm_lang_sim_cn.Click += new System.EventHandler(this.tsm_lang_Click);
             // 
             // tsm_lang_en
             // 
-            this.tsm_lang_en.Enabled = false;
             this.tsm_lang_en.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.tsm_lang_en.Name = "tsm_lang_en";
             this.tsm_lang_en.Size = new System.Drawing.Size(260, 22);
             this.tsm_lang_en.Text = "     English";
+            this.tsm_lang_en.Click += new System.EventHandler(this.tsm_lang_Click);
             // 
             // tsm_aboout
             // 

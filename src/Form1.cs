@@ -9,7 +9,6 @@
  * prints a marker value to check the round trip.
  */
 using CAN_HUB.entity.structc;
-using CAN_HUB.unit;
 using System;
 using System.IO;
 using System.Text;
