@@ -856,8 +856,8 @@ namespace CAN_HUB
                         this.lb_soft_version.Text = "V" + this.lb_soft_version.Text;
                     }
                     // The model label is a fixed prefix followed by the model bytes decoded as
-                    // ASCII.
-                    lb_deviceModel.Text = "ZALDETEC-" + System.Text.Encoding.ASCII.GetString(this.aPP.app_conf.app_info.model);
+                    // ASCII without their NUL padding, as import_m compares it.
+                    lb_deviceModel.Text = "ZALDETEC-" + System.Text.Encoding.ASCII.GetString(this.aPP.app_conf.app_info.model).Replace("\0", "");
                     this.lb_serinum.Text = serial_str;
                     readValue2Module();
                     // is_read becomes true only after the labels and readValue2Module have run, so
