@@ -502,13 +502,13 @@ namespace CAN_HUB
                 resetb[3] = 0xfe;
                 resetb[4] = 0x45;
                 resetb[5] = 0x2E;
-                af2d2_serial.Write(resetb, 0, resetb.Length);
                 string tips = Util.ByteToHexStrTrim(resetb, resetb.Length);
                 add_debug_rec(Util.getTime(), "发送重启指令>>" + tips + " 长度>>" + resetb.Length, Color.Blue);
-                // Unlike default_set, the counters are cleared after Write here; the wait loop
-                // still needs exactly 13 bytes.
+                // As in default_set, the counters are cleared before Write, so a fast answer is
+                // kept; the wait loop needs exactly 13 bytes.
                 UtilParam.rev_len = 0;
                 usb_recv_index = 0;
+                af2d2_serial.Write(resetb, 0, resetb.Length);
                 Status_Info status_Info = new Status_Info();
                 int verflength = 13;
                 int timeout = 0;

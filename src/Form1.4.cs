@@ -256,7 +256,9 @@ namespace CAN_HUB
                         lb_status.ForeColor = Color.Red;
                     }));
                 }
-                UtilParam.is_working = 1;
+                // Busy until the restart ends after a verified save; free again after a failed
+                // verify.
+                UtilParam.is_working = is_success;
                 return;
             }
             catch (Exception ex)
@@ -334,9 +336,9 @@ namespace CAN_HUB
                 string str = Util.ByteToHexStrTrim(crc_data, crc_data.Length);
                 add_debug_rec(Util.getTime(), "发送校验指令>>" + str + " 长度>>" + crc_data.Length, Color.Blue);
 
-                af2d2_serial.Write(crc_data, 0, crc_data.Length);
                 UtilParam.rev_len = 0;
                 usb_recv_index = 0;
+                af2d2_serial.Write(crc_data, 0, crc_data.Length);
                 Status_Info info = new Status_Info();
                 int i = 0;
                 // The device's answer to the check command is expected to be exactly 13 bytes,

@@ -3,6 +3,7 @@
  * read, save, and the status line that tells how a command ended.
  */
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CAN_HUB.entity.structc;
@@ -24,6 +25,9 @@ namespace CAN_HUB.Tests
             if (settings != "")
                 System.IO.File.WriteAllText(UtilParam.Local_Connection_Information_Folder_URL, settings);
             var form = new Form1();
+            // The run's end must not reach the close handler, which kills the process; the close
+            // job is tested in a child process.
+            form.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), form, "Form1_FormClosed");
             Ui.Get<Thread>(form, "rev_by_my").IsBackground = true;
             form.Show();
             Ui.Pump(100);
@@ -67,7 +71,12 @@ namespace CAN_HUB.Tests
 
         public static string Status(Form1 form) => Ui.Get<Label>(form, "lb_status").Text;
 
-        public static void Expect(Form1 form, string status) => Ui.WaitFor(() => Status(form) == status, "status " + status);
+        public static void Expect(Form1 form, string status)
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            Ui.WaitFor(() => { if (seen.LastOrDefault() != Status(form)) seen.Add(Status(form)); return Status(form) == status; },
+                () => "status " + status + " (seen: " + string.Join(" | ", seen) + ")");
+        }
 
         public static void Read(Form1 form)
         {

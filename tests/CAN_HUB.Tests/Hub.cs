@@ -9,7 +9,7 @@ namespace CAN_HUB.Tests
 {
     sealed class Hub : IDisposable
     {
-        public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
+        public static readonly string Root = FindRoot(Path.GetDirectoryName(typeof(Hub).Assembly.Location));
         readonly Process process;
         public readonly string Port;
         public readonly string Firmware = Ui.Temp("firmware_" + Guid.NewGuid().ToString("N") + ".bin");

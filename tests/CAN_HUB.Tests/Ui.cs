@@ -59,12 +59,14 @@ namespace CAN_HUB.Tests
             }
         }
 
-        public static void WaitFor(Func<bool> done, string what, int ms = 15000)
+        public static void WaitFor(Func<bool> done, string what, int ms = 15000) => WaitFor(done, () => what, ms);
+
+        public static void WaitFor(Func<bool> done, Func<string> what, int ms = 15000)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
             while (!done())
             {
-                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                if (DateTime.Now > end) Assert.Fail("timed out waiting for " + what());
                 Application.DoEvents();
                 Thread.Sleep(5);
             }
@@ -111,16 +113,28 @@ namespace CAN_HUB.Tests
             Assert.True(driven, typeof(T).Name + " was not shown");
         }
 
-        /// <summary>Closes the next message box and returns its text.</summary>
-        public static string MessageBoxText(Action open)
+        /// <summary>
+        /// Runs act and closes every window it pops up (message boxes); returns their texts, ""
+        /// when none showed.
+        /// </summary>
+        public static string Dismissing(Action act)
         {
-            string text = null;
-            Modal<Form>(open, box =>
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            string text = "";
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
             {
-                text = string.Join(" ", Controls(box).Select(c => c.Text).Append(box.Text));
-                foreach (var field in box.GetType().GetFields(All).Where(f => f.FieldType == typeof(string)))
-                    text += " " + field.GetValue(box);
-            });
+                foreach (var popup in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                {
+                    text += popup.Text + " " + string.Join(" ", popup.GetType().GetFields(All)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(popup)));
+                    popup.Close();
+                }
+            };
+            timer.Start();
+            act();
+            Pump(150);
+            timer.Dispose();
             return text;
         }
 
