@@ -246,9 +246,9 @@ namespace CAN_HUB
             }
             if (this.tab_canfdhub_af2d2.SelectedIndex == 1)
             {
-                // Device selection runs before the channel handler, so router bits are cleared
-                // before the route view is rebuilt.
-                this.cmb_sel_device_SelectionChangeCommitted(null, null);
+                // Device selection, judged from txt_device_id and txt_sel_device, runs before the
+                // channel handler, so router bits are cleared before the route view is rebuilt.
+                this.txt_sel_device_TextChanged(null, null);
                 this.com_route_can_chl_SelectionChangeCommitted(null, null);
             }
             if (this.tab_canfdhub_af2d2.SelectedIndex == 2)

@@ -974,10 +974,11 @@ namespace CAN_HUB
             {
                 if (i >= rowid_befort_del)
                 {
-                    // Stops before reading past the array, so when the list was full the last slot
-                    // keeps its contents until its valid bit is cleared below.
+                    // Stops before reading past the array; when the list was full the last slot
+                    // gets a filter of its own, whose valid bit is cleared below.
                     if (i + 1 >= UtilParam.CAN_FILTER_NUM)
                     {
+                        candata.can_filter_arr[i] = new CAN_HUB.entity.structc.can_filter_conf_t();
                         break;
                     }
                     candata.can_filter_arr[i] = candata.can_filter_arr[i + 1];

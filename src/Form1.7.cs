@@ -363,9 +363,7 @@ namespace CAN_HUB
 
 
                     int tctype = can_conf.can_map_arr[i].target_can_map_type_sel & 0x1;
-                    dgv_map.Rows[index].Cells[1].Value = dgv_map.Rows[index].Cells[1].Value + ">>CAN";
-                    if (tctype == 1)
-                        dgv_map.Rows[index].Cells[1].Value = dgv_map.Rows[index].Cells[1].Value + ">>CANFD";
+                    dgv_map.Rows[index].Cells[1].Value = dgv_map.Rows[index].Cells[1].Value + (tctype == 1 ? ">>CANFD" : ">>CAN");
 
 
 
@@ -385,11 +383,7 @@ namespace CAN_HUB
                         dgv_map.Rows[index].Cells[3].Value = Lang_Param_Common.stype_2;
 
                     int tsctype = (can_conf.can_map_arr[i].target_can_map_type_sel >> 2) & 0x1;
-                    dgv_map.Rows[index].Cells[3].Value = dgv_map.Rows[index].Cells[3].Value + ">>" + Lang_Param_Common.stype_1;
-
-
-                    if (tsctype == 1)
-                        dgv_map.Rows[index].Cells[3].Value = dgv_map.Rows[index].Cells[3].Value + ">>" + Lang_Param_Common.stype_2;
+                    dgv_map.Rows[index].Cells[3].Value = dgv_map.Rows[index].Cells[3].Value + ">>" + (tsctype == 1 ? Lang_Param_Common.stype_2 : Lang_Param_Common.stype_1);
 
                     // data_len and target_data_len appear as "n->m" and also set how many bytes
                     // are formatted below. A length larger than its data array throws, and the
@@ -548,9 +542,12 @@ namespace CAN_HUB
                     continue;
 
                 // Stops when i + 1 would reach nMAP_GROUP_MAX_NUM, so the shift never reads past
-                // the array.
+                // the array; the last slot then gets an entry of its own.
                 if (i + 1 >= UtilParam.nMAP_GROUP_MAX_NUM)
+                {
+                    can_conf.can_map_arr[i] = new entity.structc.can_frame_map_t();
                     break;
+                }
                 
                 can_conf.can_map_arr[i] = can_conf.can_map_arr[i + 1];
             }

@@ -692,7 +692,8 @@ namespace CAN_HUB
                 }
 
                 // In add mode, the loop's passes with i no greater than si_t set enable to 1 on
-                // the written slot. A negative selIndex_all counts as 0 for the loop bound.
+                // the written slot, and every later slot gets a fresh, disabled entry. A negative
+                // selIndex_all counts as 0 for the loop bound.
                 if (isadd_all)
                 {
                     int si_t = selIndex_all;
@@ -702,7 +703,7 @@ namespace CAN_HUB
                     {
                         if (i > si_t)
                         {
-                            can_conf_value = new can_conf_t();
+                            (can_conf_value.can_map_arr)[i] = new can_frame_map_t();
                         }
                         else
                         {
