@@ -7,6 +7,7 @@
  * button; a rate that no setting reaches exactly is refused instead.
  */
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace CAN_HUB
@@ -89,6 +90,7 @@ namespace CAN_HUB
         /// </summary>
         private string calculate()
         {
+            lb_info.ForeColor = Color.Red;
             int arb_rate, data_rate;
             double arb_sp, data_sp;
             if (!int.TryParse(cmb_arb.Text, out arb_rate) || !int.TryParse(cmb_data.Text, out data_rate) ||
@@ -123,6 +125,7 @@ namespace CAN_HUB
             if (text != null)
             {
                 Clipboard.SetText(text);
+                lb_info.ForeColor = Color.Blue;
                 lb_info.Text = "已复制，请在对应通道点击粘贴。";
             }
         }

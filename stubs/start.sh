@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 gcc -shared -fPIC -o stubs/ptyfix.so stubs/ptyfix.c -ldl
 dotnet build src/CAN_HUB.csproj -nologo -v q
 port_file=$(mktemp)
-python3 stubs/hub.py "$@" > "$port_file" &
+python3 stubs/hub.py --firmware "${TMPDIR:-/tmp}/can_hub_firmware.bin" "$@" > "$port_file" &
 hub=$!
 trap 'kill $hub; rm -f "$port_file"' EXIT
 while [ ! -s "$port_file" ]; do sleep 0.1; done
