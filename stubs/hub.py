@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stands in for the CAN FD hub (FDHUB-2D2), which these machines lack: plays the hub's serial
-# protocol (see device-protocol.md) on a pseudo-terminal linked as /dev/ttyUSB<n>.
+# protocol (as the program's code implies it, see README) on a pseudo-terminal linked as /dev/ttyUSB<n>.
 import argparse, atexit, os, select, signal, sys, time, tty
 
 P = 512                                   # page / packet payload
