@@ -71,11 +71,22 @@ namespace CAN_HUB.Tests
 
         public static string Status(Form1 form) => Ui.Get<Label>(form, "lb_status").Text;
 
+        /// <summary>
+        /// Waits until the status line shows status. Every text set counts, even one that the next
+        /// message, or the three-second clear of an earlier one, replaces in the same pump.
+        /// </summary>
         public static void Expect(Form1 form, string status)
         {
-            var seen = new System.Collections.Generic.List<string>();
-            Ui.WaitFor(() => { if (seen.LastOrDefault() != Status(form)) seen.Add(Status(form)); return Status(form) == status; },
-                () => "status " + status + " (seen: " + string.Join(" | ", seen) + ")");
+            var label = Ui.Get<Label>(form, "lb_status");
+            var seen = new System.Collections.Generic.List<string> { label.Text };
+            EventHandler record = (s, e) => seen.Add(label.Text);
+            label.TextChanged += record;
+            try
+            {
+                Ui.WaitFor(() => seen.Contains(status) || label.Text == status,
+                    () => "status " + status + " (seen: " + string.Join(" | ", seen) + ")");
+            }
+            finally { label.TextChanged -= record; }
         }
 
         public static void Read(Form1 form)
