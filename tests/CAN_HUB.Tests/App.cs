@@ -83,7 +83,7 @@ namespace CAN_HUB.Tests
             label.TextChanged += record;
             try
             {
-                Ui.WaitFor(() => seen.Contains(status) || label.Text == status,
+                Ui.WaitFor(() => seen.Contains(status),
                     () => "status " + status + " (seen: " + string.Join(" | ", seen) + ")");
             }
             finally { label.TextChanged -= record; }
