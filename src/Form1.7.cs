@@ -270,6 +270,10 @@ namespace CAN_HUB
         /// </summary>
         private void dgv_filter_t_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex == -1) return;
+
+            dgv_filter_t.ClearSelection();
+            dgv_filter_t.Rows[e.RowIndex].Selected = true;
             try
             {
                 foreach (DataGridViewRow item in dgv_filter_t.SelectedRows)

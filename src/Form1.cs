@@ -438,8 +438,8 @@ namespace CAN_HUB
 
             // Setting Parent to null takes each page out of tab_menu, so every menu page starts
             // hidden. The pages are kept in tempTabPages because the collection itself is now
-            // empty.
-            foreach (TabPage tp in tab_menu.TabPages)
+            // empty. The loop runs over a copy, since each removal changes the collection.
+            foreach (TabPage tp in new ArrayList(tab_menu.TabPages))
             {
                 tp.Parent = null;  //自己 每个区域的菜单页面 es、
                 tempTabPages.Add(tp);

@@ -2,6 +2,7 @@
  * The configuration tabs: bit rates, frame maps, acceptance filters, forwarding routes, export and
  * import, and the device tree. Each change is saved to the stand-in and read back.
  */
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -140,8 +141,9 @@ namespace CAN_HUB.Tests
                 AddFilter(form, "1ABCDE", "1FFFFFFF", type: 1);
                 Assert.Equal(new[] { "标准帧", "扩展帧" }, Column(grid, 1));
                 Assert.Equal("0x001ABCDE", grid.Rows[1].Cells[2].Value);
-                Select(grid, 0);
+                Select(grid, 1);
                 Ui.Call(form, "dgv_filter_t_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
+                Assert.Equal(0, C<ComboBox>(form, "cmb_filter_f").SelectedIndex);
                 Assert.Equal("123", C<TextBox>(form, "txt_filter_id").Text);
                 C<TextBox>(form, "txt_filter_id").Text = "124";
                 Ui.Click(form, "btn_update_Click");
@@ -262,7 +264,8 @@ namespace CAN_HUB.Tests
                 var form = App.Start();
                 var tree = C<TreeView>(form, "tv_dev");
                 var page = C<TabPage>(form, "tp_canfdhub_af2d2");
-                Assert.Same(page, C<TabControl>(form, "tab_menu").SelectedTab);
+                Assert.Equal(new[] { page }, C<TabControl>(form, "tab_menu").TabPages.Cast<TabPage>());
+                Assert.Equal(2, Ui.Get<List<TabPage>>(form, "tempTabPages").Count);
                 Ui.Click(form, "btn_hide_cur_node_Click");
                 Assert.Null(page.Parent);
                 tree.SelectedNode = tree.Nodes[0].Nodes[0];
