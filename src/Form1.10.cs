@@ -360,20 +360,25 @@ namespace CAN_HUB
                 // joins lines, so the break does not affect reading back.
                 if (!System.IO.File.Exists(selectFileName))
                 {
-                    System.IO.FileStream fs1 = new System.IO.FileStream(selectFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);//创建写入文件 
-                    System.IO.StreamWriter sw = new System.IO.StreamWriter(fs1);
-                    sw.Write(salve_his);
-                    fs1.Flush();
-                    sw.Close();
-                    fs1.Close();
+                    // The using blocks close the file also when a write throws.
+                    using (System.IO.FileStream fs1 = new System.IO.FileStream(selectFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))//创建写入文件 
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs1))
+                    {
+                        sw.Write(salve_his);
+                        fs1.Flush();
+                        sw.Close();
+                        fs1.Close();
+                    }
                 }
                 else
                 {
-                    System.IO.FileStream fs = new System.IO.FileStream(selectFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                    System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
-                    sw.WriteLine(salve_his);
-                    sw.Close();
-                    fs.Close();
+                    using (System.IO.FileStream fs = new System.IO.FileStream(selectFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs))
+                    {
+                        sw.WriteLine(salve_his);
+                        sw.Close();
+                        fs.Close();
+                    }
                 }
                 // Success and failure are shown through show_lb_info; failures are also written to
                 // the debug log with the exception message.
@@ -441,14 +446,16 @@ namespace CAN_HUB
                 {
                     // All lines are joined without separators, so line breaks in the file are
                     // ignored. Read errors are swallowed, leaving temp_txt empty or partial for
-                    // the length check below to reject.
-                    System.IO.StreamReader sr = new System.IO.StreamReader(selectFileName, Encoding.UTF8);
-                    string line;
-                    while ((line = sr.ReadLine()) != null)
+                    // the length check below to reject; the using block closes the file then too.
+                    using (System.IO.StreamReader sr = new System.IO.StreamReader(selectFileName, Encoding.UTF8))
                     {
-                        temp_txt += line.ToString();
+                        string line;
+                        while ((line = sr.ReadLine()) != null)
+                        {
+                            temp_txt += line.ToString();
+                        }
+                        sr.Close();
                     }
-                    sr.Close();
                 }
                 catch (Exception)
                 {

@@ -247,8 +247,8 @@ namespace CAN_HUB
                     System.IO.FileStream fs = new System.IO.FileStream(UtilParam.Local_Connection_Information_Folder_URL, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                     sw.Write(serialNumber);
-                    sw.Close();
                     fs.Flush();
+                    sw.Close();
                     fs.Close();
                 }
                 else

@@ -60,9 +60,9 @@ namespace CAN_HUB
             }
 
             // The last three characters of this ASCII text are read from the end, so the prefix
-            // length does not matter. The 'D' test below needs at least two characters. The af_qty
-            // read sits inside a try, so a text of only two characters just sets the status
-            // message there.
+            // length does not matter. The 'D' test below is skipped for a text of fewer than two
+            // characters. The af_qty read sits inside a try, so a text of only two characters just
+            // sets the status message there.
             String s_tt = System.Text.Encoding.ASCII.GetString(model_tmp);
             char[] ch_s_tt = s_tt.ToCharArray();
 
@@ -70,7 +70,7 @@ namespace CAN_HUB
             // becomes 1. Example: a model text ending in "2D4" gives 1, while one ending in "204"
             // gives 0.
             UtilParam.can_type = 0;
-            if (ch_s_tt[ch_s_tt.Length - 2].Equals('D'))
+            if (ch_s_tt.Length >= 2 && ch_s_tt[ch_s_tt.Length - 2].Equals('D'))
             {
                 UtilParam.can_type = 1;
             }
@@ -240,7 +240,7 @@ namespace CAN_HUB
             }
 
             //过滤
-            int index_t = com_map_can_chl.SelectedIndex;
+            int index_t = cmb_filter_can_chl.SelectedIndex;
             // The filter channel selector gets a third list of its own, built the same way and
             // bound separately for the same reason.
             List<string> can_t = new List<string>();

@@ -215,7 +215,7 @@ namespace CAN_HUB
                         return;
                     }
 
-                    if (usb_recv_frame[4] != left_chip[4] && usb_recv_frame[5] != left_chip[5] && usb_recv_frame[6] != left_chip[6]  && (pack_index != package_num - 1))
+                    if ((usb_recv_frame[4] != left_chip[4] || usb_recv_frame[5] != left_chip[5] || usb_recv_frame[6] != left_chip[6])  && (pack_index != package_num - 1))
                     {
                         this.Invoke(new EventHandler(delegate {
                             lb_status.Text = "保存信息失败,返回功能码不对，请检查！";

@@ -89,8 +89,9 @@ namespace CAN_HUB
                         point_temp = point_temp.Replace(")", "");
                         string[] result = point_temp.Split(',');
                         // Exactly five fields are required; four or six abort here. Only field 3
-                        // (arbitration phase) and field 4 (data phase) are read below.
-                        if (result.Length != 5)
+                        // (arbitration phase) and field 4 (data phase) are read below, each as
+                        // eight hex digits, so a shorter one aborts here too.
+                        if (result.Length != 5 || result[3].Length < 8 || result[4].Length < 8)
                         {
                             show_lb_info("校验失败，请输入can0正确的自定义波特率相关值。", Color.Red);
                             return;
@@ -277,7 +278,7 @@ namespace CAN_HUB
                         // Same stripping and comma split as can0; the text must again produce
                         // exactly five fields, of which only fields 3 and 4 are used.
                         string[] result = point_temp.Split(',');
-                        if (result.Length != 5)
+                        if (result.Length != 5 || result[3].Length < 8 || result[4].Length < 8)
                         {
                             show_lb_info("校验失败，请输入can1正确的自定义波特率相关值。", Color.Red);
                             return;
@@ -440,7 +441,7 @@ namespace CAN_HUB
                         // Comma split for can2; the empty-text case was already rejected above, so
                         // this always has at least one field.
                         string[] result = point_temp.Split(',');
-                        if (result.Length != 5)
+                        if (result.Length != 5 || result[3].Length < 8 || result[4].Length < 8)
                         {
                             show_lb_info("校验失败，请输入can2正确的自定义波特率相关值。", Color.Red);
                             return;
@@ -579,10 +580,14 @@ namespace CAN_HUB
             aPP.app_conf.can3_conf.can_af_bitrate = (byte)cmb_arb_baud_can3.SelectedIndex;
             aPP.app_conf.can3_conf.can_df_bitrate = (byte)cmb_data_baud_can3.SelectedIndex;
             aPP.app_conf.can3_conf.enable_define_bitrate = 0;
-            // For can3 the custom flag is set as soon as the box is ticked, before the text is
-            // looked at.
+            // As for the other channels, a ticked box with an empty text box aborts the save.
             if (can_self_flag_cust_can3.Checked == true)
             {
+                if (txt_baud_c_val_can3.Text.Equals(""))
+                {
+                    show_lb_info("校验失败，请输入can3自定义波特率相关值。", Color.Red);
+                    return;
+                }
                 aPP.app_conf.can3_conf.enable_define_bitrate = 1;
                 #region can3 - 波特率转换
                 // Parsing only happens when the can3 text is non-empty.
@@ -591,9 +596,9 @@ namespace CAN_HUB
                     string point_temp = txt_baud_c_val_can3.Text.ToString().Replace("(", "");
                     point_temp = point_temp.Replace(")", "");
                     string[] result = point_temp.Split(',');
-                    // Five comma-separated fields are required; otherwise the save stops with can0
-                    // to can2 already updated.
-                    if (result.Length != 5)
+                    // Five comma-separated fields, fields 3 and 4 of at least eight characters,
+                    // are required; otherwise the save stops with can0 to can2 already updated.
+                    if (result.Length != 5 || result[3].Length < 8 || result[4].Length < 8)
                     {
                         show_lb_info("校验失败，请输入can3正确的自定义波特率相关值。", Color.Red);
                         return;

@@ -202,13 +202,15 @@ namespace CAN_HUB
             }
         }
         /// <summary>
-        /// Builds and shows a new CalForm on every click instead of reusing the calForm field.
+        /// Builds and shows a new CalForm on every click instead of reusing the calForm field, and
+        /// disposes it once the dialog closes.
         /// </summary>
         private void btn_cal_can3_Click(object sender, EventArgs e)
         {
             CalForm frm_tmp = new CalForm(0, 0);//不传参数， 作为父窗体传入
             frm_tmp.Owner = this;
             frm_tmp.ShowDialog();
+            frm_tmp.Dispose();
         }
         /// <summary>
         /// Same clipboard checks as the channel 0 paste, writing to channel 1's box.
@@ -330,6 +332,7 @@ namespace CAN_HUB
             MapSet_edit_frm mapSet_Edit_Frm1 = new MapSet_edit_frm(ncount, true, chl, this);//不传参数， 作为父窗体传入
             mapSet_Edit_Frm1.Owner = this;
             mapSet_Edit_Frm1.ShowDialog();
+            mapSet_Edit_Frm1.Dispose();
 
         }
         /// <summary>
@@ -568,7 +571,8 @@ namespace CAN_HUB
         #region 滤波相关操作
         /// <summary>
         /// Loads the chosen channel's filter array into the grid. The selection must be 0 to 3; any
-        /// other index leaves candata null, and the access below throws.
+        /// other index, such as none for a model text without a channel count, leaves candata null
+        /// and the grid as it is.
         /// </summary>
         private void cmb_filter_can_chl_SelectionChangeCommitted(object sender, EventArgs e)
         {
@@ -588,6 +592,10 @@ namespace CAN_HUB
             else if (cmb_filter_can_chl.SelectedIndex == 3)
             {
                 candata = aPP.app_conf.can3_conf;
+            }
+            if (candata == null)
+            {
+                return;
             }
             // The checkbox mirrors enable_can_filter, where only the value 1 counts as enabled.
             if (candata.enable_can_filter == 1)
@@ -933,6 +941,11 @@ namespace CAN_HUB
             else if (chl == 3)
             {
                 candata = aPP.app_conf.can3_conf;
+            }
+            // With no row selected nothing is removed, so the array is left as it is.
+            if (dgv_filter_t.SelectedRows.Count == 0)
+            {
+                return;
             }
             int num_count_befor = dgv_filter_t.RowCount;
             int for_num_curr = num_count_befor;

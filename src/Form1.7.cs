@@ -182,7 +182,7 @@ namespace CAN_HUB
                     }
                     else
                     {
-                        t_uint = t_uint & 0x0FFFFFFF;
+                        t_uint = t_uint & 0x1FFFFFFF;
                     }
 
 
@@ -479,6 +479,7 @@ namespace CAN_HUB
             MapSet_edit_frm mapSet_Edit_frm = new MapSet_edit_frm(e.RowIndex, false, cureent_seldev_id, this);
             mapSet_Edit_frm.Owner = this;
             mapSet_Edit_frm.ShowDialog();
+            mapSet_Edit_frm.Dispose();
         }
 
         /// <summary>
@@ -502,6 +503,9 @@ namespace CAN_HUB
 
             // The row count is saved before removal. tmp_linenum is the number of array slots in
             // use when the delete starts.
+            // With no row selected nothing is removed, so the array is left as it is.
+            if (dgv_map.SelectedRows.Count == 0)
+                return;
             int linenum = dgv_map.RowCount;
             int tmp_linenum = linenum;
 
@@ -593,6 +597,7 @@ namespace CAN_HUB
 
 
                 mapSet_Edit_frm.ShowDialog();
+                mapSet_Edit_frm.Dispose();
             }
         }
 

@@ -777,14 +777,15 @@ namespace CAN_HUB
                         if (af2d2_serial != null && af2d2_serial.IsOpen)
                         {
                             // BytesToRead gives the count already buffered by the driver, so Read
-                            // below asks only for bytes that are present.
+                            // below asks only for bytes that are present, at most the scratch
+                            // buffer's 1000 a pass; the count it returns is what is copied.
                             usb_recv_len = af2d2_serial.BytesToRead;                         
                             if (usb_recv_len > 0)
                             {
                                 // A new 1000-byte array per read means no bytes from an earlier
                                 // read stay in the scratch buffer.
                                 usb_recv_frame_temp = new byte[1000];
-                                af2d2_serial.Read(usb_recv_frame_temp, 0, usb_recv_len);
+                                usb_recv_len = af2d2_serial.Read(usb_recv_frame_temp, 0, Math.Min(usb_recv_len, usb_recv_frame_temp.Length));
 
                             //使用了循环拷贝方式 ，否则可能产生报文丢失情况
                             for (int i = 0; i < usb_recv_len; i++)

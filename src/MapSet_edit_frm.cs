@@ -5,8 +5,8 @@
  * ID and data into the controls. Change handlers keep the controls consistent: the CAN type
  * decides which lengths are allowed and which controls are enabled, a new length resets the data
  * box, and the data box is regrouped into space-separated byte pairs. Confirm packs the controls
- * back into the live entry, copies it into the template, asks Form1 to refresh and closes. Nothing
- * is written to any configuration before confirm.
+ * back into the live entry, copies it into the template, asks Form1 to refresh and closes; a
+ * confirm that fails puts the entry back. Nothing is written to any configuration before confirm.
  */
 using CAN_HUB.entity.structc;
 using System;
@@ -383,11 +383,14 @@ namespace CAN_HUB
                 can_conf_value = form1_all.aPP.app_conf.can3_conf;
             }
 
-            // Writes go straight into the live entry. If a later step throws, such as a
-            // non-numeric target length, the source fields already written stay changed while the
-            // dialog remains open.
+            // Writes go straight into the live entry, so a copy of it is taken first. If a later
+            // step throws, such as a non-numeric target length, the catch puts the copy back while
+            // the dialog remains open.
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter entry_copier = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            System.IO.MemoryStream entry_before = new System.IO.MemoryStream();
             try
             {
+                entry_copier.Serialize(entry_before, (can_conf_value.can_map_arr)[selIndex_all]);
                 //是否选择canfd源
                 if (cb_s_can_type.SelectedIndex == 0)
                 {
@@ -733,7 +736,12 @@ namespace CAN_HUB
             catch (Exception ex)
             {
                 // Any exception from parsing, conversion, indexing or a missing configuration ends
-                // here. The dialog stays open with the values already written.
+                // here. The entry gets its copy back and the dialog stays open.
+                if (entry_before.Length > 0)
+                {
+                    entry_before.Position = 0;
+                    (can_conf_value.can_map_arr)[selIndex_all] = (can_frame_map_t)entry_copier.Deserialize(entry_before);
+                }
                 MessageBox.Show("异常:" + ex.Message);
             }
         }
@@ -782,28 +790,30 @@ namespace CAN_HUB
             // character.
             string noSpace = tbxValue.Replace(charC.ToString(), "");
             int start = this.txt_s_data.SelectionStart;
+            // Digits before the caret; only the spaces inserted among them move it.
+            int digits_before = tbxValue.Substring(0, start).Replace(charC.ToString(), "").Length;
 
             System.Text.StringBuilder groupString = new System.Text.StringBuilder();
             //每2位加一个空格，可以修改这个数字更改格式
             for (int i = 1; i <= noSpace.Length; ++i)
             {
                 groupString.Append(noSpace[i - 1]);
-                // No space is added after the last character, and each inserted space moves the
-                // caret estimate one place to the right.
+                // No space is added after the last character, and each space inserted before the
+                // caret moves the caret estimate one place to the right.
                 if (i % 2 == 0 && i != 0)
                 {
                     if (i != noSpace.Length)
                     {
                         groupString.Append(charC);
-                        start++;
+                        if (i < digits_before) start++;
                     }
                 }
             }
             //找回光标点
-            start = start - this.txt_s_data.Text.Split(charC).Length + 1;
-            // The caret math subtracts the spaces the old text had. For example, "01 A23" with the
-            // caret at 6 gives two inserted spaces (start 8), minus one old space, so the caret is
-            // 7, at the end of "01 A2 3". A negative result is clamped to 0.
+            start = start - (this.txt_s_data.SelectionStart - digits_before);
+            // The caret math subtracts the spaces the old text had before the caret. For example,
+            // "01 A23" with the caret at 6 gives two inserted spaces (start 8), minus one old
+            // space, so the caret is 7, at the end of "01 A2 3". A negative result is clamped to 0.
             this.txt_s_data.Text = groupString.ToString();
             this.txt_s_data.SelectionStart = start < 0 ? 0 : start;
             // Hooks the handler back on once the regrouped text is in place.
@@ -819,6 +829,8 @@ namespace CAN_HUB
             Char charC = ' ';
             string noSpace = tbxValue.Replace(charC.ToString(), "");
             int start = this.txt_d_data.SelectionStart;
+            // Digits before the caret; only the spaces inserted among them move it.
+            int digits_before = tbxValue.Substring(0, start).Replace(charC.ToString(), "").Length;
 
             System.Text.StringBuilder groupString = new System.Text.StringBuilder();
             //每2位加一个空格，可以修改这个数字更改格式
@@ -830,12 +842,12 @@ namespace CAN_HUB
                     if (i != noSpace.Length)
                     {
                         groupString.Append(charC);
-                        start++;
+                        if (i < digits_before) start++;
                     }
                 }
             }
             //找回光标点
-            start = start - this.txt_d_data.Text.Split(charC).Length + 1;
+            start = start - (this.txt_d_data.SelectionStart - digits_before);
             this.txt_d_data.Text = groupString.ToString();
             this.txt_d_data.SelectionStart = start < 0 ? 0 : start;
             txt_d_data.TextChanged += new EventHandler(txt_d_data_TextChanged);

@@ -62,6 +62,11 @@ namespace CAN_HUB.Tests
             const string text = "1000kbps(80%),2000kbps(76.67%),(60,02801706,01801607)";
             App.WithHub((form, hub) =>
             {
+                C<CheckBox>(form, "can_self_flag_cust_can0").Checked = true;
+                Clipboard.SetText("1000kbps(80%),2000kbps(76.67%),(60,0280,01801607)");
+                Ui.Click(form, "btn_can_paste_Click");
+                Ui.Click(form, "btn_af2d2_save_Click");
+                App.Expect(form, "校验失败，请输入can0正确的自定义波特率相关值。");
                 C<ComboBox>(form, "cmb_agree_on_can1").SelectedIndex = 0;
                 Ui.Click(form, "cmb_agree_on_can1_SelectionChangeCommitted");
                 Assert.False(C<ComboBox>(form, "cmb_data_baud_can1").Enabled);
@@ -94,6 +99,10 @@ namespace CAN_HUB.Tests
                 AddMap(form, "103", "203");
                 Assert.Equal("CAN>>CANFD", grid.Rows[1].Cells[1].Value);
                 Assert.Equal("数据帧>>数据帧", grid.Rows[1].Cells[3].Value);
+                grid.ClearSelection();
+                Ui.Click(form, "btn_map_del_Click");
+                Assert.Equal(3, grid.RowCount);
+                Assert.Equal(0x101, App.Conf(form).can0_conf.can_map_arr[0].can_id);
                 Select(grid, 0);
                 Ui.Modal<MapSet_edit_frm>(() => Ui.Click(form, "btn_map_update_Click"), map => ConfirmMap(map, "2aa"));
                 Select(grid, 0);
@@ -141,6 +150,10 @@ namespace CAN_HUB.Tests
                 AddFilter(form, "1ABCDE", "1FFFFFFF", type: 1);
                 Assert.Equal(new[] { "标准帧", "扩展帧" }, Column(grid, 1));
                 Assert.Equal("0x001ABCDE", grid.Rows[1].Cells[2].Value);
+                grid.ClearSelection();
+                Ui.Click(form, "cmb_filter_del_Click");
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal(0x123u, App.Conf(form).can0_conf.can_filter_arr[0].can_id & 0x1FFFFFFF);
                 Select(grid, 1);
                 Ui.Call(form, "dgv_filter_t_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
                 Assert.Equal(0, C<ComboBox>(form, "cmb_filter_f").SelectedIndex);

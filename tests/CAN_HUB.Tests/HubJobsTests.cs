@@ -71,6 +71,11 @@ namespace CAN_HUB.Tests
                 Assert.True(App.Control<GroupBox>(form, "g_can1_baud").Visible);
                 Assert.False(App.Control<GroupBox>(form, "g_can2_baud").Visible);
                 Assert.Equal("1", App.Control<TextBox>(form, "txt_device_id").Text);
+
+                System.Array.Clear(App.Conf(form).app_info.model, 0, App.Conf(form).app_info.model.Length);
+                App.Save(form);
+                App.Read(form);
+                Assert.Equal("ZALDETEC-", App.Control<Label>(form, "lb_deviceModel").Text);
             });
         }
 
