@@ -501,11 +501,11 @@ namespace CAN_HUB
                 can_conf = aPP.app_conf.can3_conf;
 
 
-            // The row count is saved before removal. tmp_linenum is the number of array slots in
-            // use when the delete starts.
             // With no row selected nothing is removed, so the array is left as it is.
             if (dgv_map.SelectedRows.Count == 0)
                 return;
+            // The row count is saved before removal. tmp_linenum is the number of array slots in
+            // use when the delete starts.
             int linenum = dgv_map.RowCount;
             int tmp_linenum = linenum;
 
