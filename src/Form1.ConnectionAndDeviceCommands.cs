@@ -239,12 +239,12 @@ namespace CAN_HUB
                 // reading it back depends on these exact key prefixes.
                 serialNumber += "cmd_af2d2_port:" + this.cmd_af2d2_port.Text + "\n";
                 serialNumber += "upg_file_url:" + UtilParam.upg_file_url;
-                if (!System.IO.File.Exists(UtilParam.Local_Connection_Information_Folder_URL))
+                if (!System.IO.File.Exists(UtilParam.Local_Connection_Information_File))
                 {
                     // Both branches open with FileMode.Create, so an existing file is always
                     // overwritten; the second branch only differs in that WriteLine adds a
                     // trailing newline.
-                    System.IO.FileStream fs = new System.IO.FileStream(UtilParam.Local_Connection_Information_Folder_URL, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                    System.IO.FileStream fs = new System.IO.FileStream(UtilParam.Local_Connection_Information_File, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                     sw.Write(serialNumber);
                     fs.Flush();
@@ -253,7 +253,7 @@ namespace CAN_HUB
                 }
                 else
                 {
-                    System.IO.FileStream fs = new System.IO.FileStream(UtilParam.Local_Connection_Information_Folder_URL, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                    System.IO.FileStream fs = new System.IO.FileStream(UtilParam.Local_Connection_Information_File, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                     sw.WriteLine(serialNumber);
                     sw.Close();
@@ -680,7 +680,7 @@ namespace CAN_HUB
                 byte[] page_data = new byte[count];
                 byte[] crc16 = new byte[2];
                 int fw_write_off = 0;//写偏移
-                // fw_data is sized to the local configuration so that Desserialize gets a buffer
+                // fw_data is sized to the local configuration so that Deserialize gets a buffer
                 // of the length Serialize produced.
                 byte[] fw_data = new byte[strw.Length];
                 double percentage_ = 0;
@@ -820,7 +820,7 @@ namespace CAN_HUB
         
                 // The rebuilt bytes replace the local configuration, so later serializing sends
                 // back what was read from the device.
-                appConfDev.app_conf = appConfDev.app_conf.Desserialize(fw_data);
+                appConfDev.app_conf = appConfDev.app_conf.Deserialize(fw_data);
                 this.aPP.app_conf = appConfDev.app_conf;
 
                 string serial_str = "";

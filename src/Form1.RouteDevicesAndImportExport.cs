@@ -493,7 +493,7 @@ namespace CAN_HUB
                 APP_CONF_UNIO app_CONF_UNIO = new APP_CONF_UNIO();
                 app_CONF_UNIO.app_conf = new APP_CONF();
 
-                app_CONF_UNIO.app_conf = app_CONF_UNIO.app_conf.Desserialize(set_byte);
+                app_CONF_UNIO.app_conf = app_CONF_UNIO.app_conf.Deserialize(set_byte);
                 // The model field is ASCII with NUL padding stripped, then given the same fixed
                 // prefix the model label shows before the two strings are compared exactly.
                 string model = "ZALDETEC-" + Encoding.ASCII.GetString(app_CONF_UNIO.app_conf.app_info.model).Replace("\0", "");
@@ -507,7 +507,7 @@ namespace CAN_HUB
                 // Only after the model check passes are the bytes decoded again into the live
                 // configuration. readValue2Module then pushes the new values into the form's
                 // controls.
-                aPP.app_conf = aPP.app_conf.Desserialize(set_byte);
+                aPP.app_conf = aPP.app_conf.Deserialize(set_byte);
                 
                 this.readValue2Module();
                 show_lb_info("导入完成.", Color.Blue);

@@ -408,7 +408,7 @@ namespace CAN_HUB
 
 
             app_conf_new.app_conf = new APP_CONF();
-            app_conf_new.app_conf = app_conf_new.app_conf.Desserialize(arr);
+            app_conf_new.app_conf = app_conf_new.app_conf.Deserialize(arr);
 
 
             Console.WriteLine("序列化返的结果："+app_conf_new.app_conf.can3_conf.router[UtilParam.ALL_DEVICE_SIZE - 1]);
@@ -612,7 +612,7 @@ namespace CAN_HUB
 
 
             //稍微存储客户端地址 
-            string url = UtilParam.Local_Connection_Information_Folder_URL;
+            string url = UtilParam.Local_Connection_Information_File;
             // If the settings file is missing, an empty one is created so the reader below can
             // open it. An empty file yields no lines and leaves set_str empty.
             if (!File.Exists(url))

@@ -55,11 +55,11 @@ namespace CAN_HUB
         public static string stype_2 = "远程帧";
 
         /// <summary>
-        /// bsr_1 holds the Chinese for no speed-up and bsr_2 the Chinese for speed-up. The pair
+        /// brs_1 holds the Chinese for no speed-up and brs_2 the Chinese for speed-up. The pair
         /// follows the same _1 and _2 pattern as the frame labels above.
         /// </summary>
-        public static string bsr_1 = "不加速";
-        public static string bsr_2 = "加速";
+        public static string brs_1 = "不加速";
+        public static string brs_2 = "加速";
 
         public static string clear_complete = "";
 

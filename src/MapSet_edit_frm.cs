@@ -61,8 +61,8 @@ namespace CAN_HUB
             can_stype.Add(Lang_Param_Common.stype_2);
             cb_s_z_f.DataSource = can_stype;
             IList<string> can_speed_con = new List<string>();
-            can_speed_con.Add(Lang_Param_Common.bsr_1);
-            can_speed_con.Add(Lang_Param_Common.bsr_2);
+            can_speed_con.Add(Lang_Param_Common.brs_1);
+            can_speed_con.Add(Lang_Param_Common.brs_2);
             cb_s_speedC_c.DataSource = can_speed_con;
             IList<string> d_can_types = new List<string>();
             d_can_types.Add(Lang_Param_Common.type_1);
@@ -73,8 +73,8 @@ namespace CAN_HUB
             d_can_stype.Add(Lang_Param_Common.stype_2);
             cb_d_z_f.DataSource = d_can_stype;
             IList<string> d_can_speed_con = new List<string>();
-            d_can_speed_con.Add(Lang_Param_Common.bsr_1);
-            d_can_speed_con.Add(Lang_Param_Common.bsr_2);
+            d_can_speed_con.Add(Lang_Param_Common.brs_1);
+            d_can_speed_con.Add(Lang_Param_Common.brs_2);
             cb_d_speedC_c.DataSource = d_can_speed_con;
 
             // Starts the source list with the 16 CAN FD lengths. The handler call below replaces

@@ -83,7 +83,7 @@ namespace CAN_HUB
         /// <summary>
         /// Settings file of key:value lines (port and upgrade path).
         /// </summary>
-        public static string Local_Connection_Information_Folder_URL = Path.Combine(
+        public static string Local_Connection_Information_File = Path.Combine(
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CAN_HUB")).FullName,
             "Local_Connection_Information.txt");
 

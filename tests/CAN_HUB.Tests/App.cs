@@ -21,9 +21,9 @@ namespace CAN_HUB.Tests
             UtilParam.dev_af2d2_status = 0;
             UtilParam.lang_user = 0;
             UtilParam.upg_file_url = "";
-            UtilParam.Local_Connection_Information_Folder_URL = Ui.Temp("settings_" + Guid.NewGuid().ToString("N") + ".txt");
+            UtilParam.Local_Connection_Information_File = Ui.Temp("settings_" + Guid.NewGuid().ToString("N") + ".txt");
             if (settings != "")
-                System.IO.File.WriteAllText(UtilParam.Local_Connection_Information_Folder_URL, settings);
+                System.IO.File.WriteAllText(UtilParam.Local_Connection_Information_File, settings);
             var form = new Form1();
             // The run's end must not reach the close handler, which kills the process; the close
             // job is tested in a child process.

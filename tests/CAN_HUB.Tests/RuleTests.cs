@@ -38,7 +38,7 @@ namespace CAN_HUB.Tests
             };
             byte[] image = conf.Serialize();
             Assert.Equal(52 + 4 * (4628 + 8 * UtilParam.CAN_FILTER_NUM + UtilParam.ALL_DEVICE_SIZE), image.Length);
-            var back = new APP_CONF().Desserialize(image);
+            var back = new APP_CONF().Deserialize(image);
             Assert.Equal(image, back.Serialize());
             Assert.Equal(0x9ABCDEF0u, back.app_info.cpu_id[1]);
             Assert.Equal(0xA3, back.can3_conf.can_map_arr[31].target_can_data[63]);

@@ -2,7 +2,7 @@
  * Packs the whole device configuration into one flat little-endian byte image, and rebuilds a
  * fresh object from such an image. Serialize walks the nested objects in a fixed order: boot
  * block, app block, device id with three spare bytes, then four channel blocks. Each child type
- * writes its own fields, and the results are joined end to end. Desserialize reads the same
+ * writes its own fields, and the results are joined end to end. Deserialize reads the same
  * sequence field by field with a BinaryReader instead of calling child methods, so both sides must
  * list fields in identical order and widths. A running byte count is printed at the end as a size
  * check.
@@ -15,7 +15,7 @@ namespace CAN_HUB.entity.structc
 {
     /// <summary>
     /// Marked [Serializable] for .NET runtime serialization; the device byte layout itself comes
-    /// only from Serialize and Desserialize below.
+    /// only from Serialize and Deserialize below.
     /// </summary>
     [Serializable]
     public class APP_CONF
@@ -36,9 +36,9 @@ namespace CAN_HUB.entity.structc
         /// These three spare bytes follow device_id in the order 3, 2, 1 and bring the header to 52
         /// bytes.
         /// </summary>
-        public byte received3;
-        public byte received2;
-        public byte received1;
+        public byte reserved3;
+        public byte reserved2;
+        public byte reserved1;
 
         /// <summary>
         /// Channel blocks go out in order can0 to can3, each 4628 + 8 × CAN_FILTER_NUM +
@@ -67,14 +67,14 @@ namespace CAN_HUB.entity.structc
                 {
                     // 写入结构体中的数据
                     binaryWriter.Write(this.boot_info.Serialize());
-                    // The header order here (boot, app, device_id, received3, received2,
-                    // received1) is the order Desserialize reads back; changing one side alone
+                    // The header order here (boot, app, device_id, reserved3, reserved2,
+                    // reserved1) is the order Deserialize reads back; changing one side alone
                     // shifts every later offset.
                     binaryWriter.Write(this.app_info.Serialize());
                     binaryWriter.Write(this.device_id);
-                    binaryWriter.Write(this.received3);
-                    binaryWriter.Write(this.received2);
-                    binaryWriter.Write(this.received1);
+                    binaryWriter.Write(this.reserved3);
+                    binaryWriter.Write(this.reserved2);
+                    binaryWriter.Write(this.reserved1);
 
                     // 写入 can0_conf 中的数据
                     binaryWriter.Write(this.can0_conf.Serialize());
@@ -103,7 +103,7 @@ namespace CAN_HUB.entity.structc
         /// past the expected total are ignored, and a null data throws from the MemoryStream
         /// constructor.
         /// </summary>
-        public APP_CONF Desserialize(byte[] data)
+        public APP_CONF Deserialize(byte[] data)
         {
             // APP_CONF has no field initialisers, so every nested object starts null and is
             // created just below, before any value is read into it.
@@ -175,9 +175,9 @@ namespace CAN_HUB.entity.structc
                     // device_id is at offset 48, after 12 boot bytes and 36 app bytes.
                     app_out.device_id = binaryReader.ReadByte();
 
-                    app_out.received3 = binaryReader.ReadByte();
-                    app_out.received2 = binaryReader.ReadByte();
-                    app_out.received1 = binaryReader.ReadByte();
+                    app_out.reserved3 = binaryReader.ReadByte();
+                    app_out.reserved2 = binaryReader.ReadByte();
+                    app_out.reserved1 = binaryReader.ReadByte();
                     // Header total so far: 12 + 36 + 4 = 52 bytes.
                     all_s += 4;
 

@@ -28,7 +28,7 @@ namespace CAN_HUB.entity.structc
                     binaryWriter.Write(this.date);
 
                     // Loops to cpu_id.Length rather than a fixed 3, so an array of another size
-                    // changes the block length that APP_CONF.Desserialize assumes.
+                    // changes the block length that APP_CONF.Deserialize assumes.
                     for (int i = 0; i < this.cpu_id.Length; i++)
                     {
                         binaryWriter.Write(this.cpu_id[i]);

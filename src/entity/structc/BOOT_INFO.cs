@@ -26,7 +26,7 @@ namespace CAN_HUB.entity.structc
                     binaryWriter.Write(this.reserved2);
                     binaryWriter.Write(this.reserved1);
                     // The arrays are written with no length prefix, so they must keep their
-                    // initial length of 4 to match the 12-byte block APP_CONF.Desserialize reads.
+                    // initial length of 4 to match the 12-byte block APP_CONF.Deserialize reads.
                     binaryWriter.Write(this.version);
                     binaryWriter.Write(this.date);
                 }

@@ -25,7 +25,7 @@ namespace CAN_HUB.entity.structc
                 {
                     // 写入结构体中的数据
                     binaryWriter.Write(this.can_id);
-                    // Field order here, id before mask, is the order APP_CONF.Desserialize reads
+                    // Field order here, id before mask, is the order APP_CONF.Deserialize reads
                     // them back.
                     binaryWriter.Write(this.can_mask);
                 }

@@ -52,7 +52,7 @@ namespace CAN_HUB.entity.structc
                     binaryWriter.Write(this.data_len);
                     binaryWriter.Write(this.reserved1);
 
-                    // An int is written as four little-endian bytes; APP_CONF.Desserialize reads
+                    // An int is written as four little-endian bytes; APP_CONF.Deserialize reads
                     // this field back with ReadInt32 and target_can_id with ReadUInt32.
                     binaryWriter.Write(this.can_id);
                     binaryWriter.Write(this.can_data);
