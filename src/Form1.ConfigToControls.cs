@@ -63,14 +63,13 @@ namespace CAN_HUB
             // length does not matter. The 'D' test below is skipped for a text of fewer than two
             // characters. The af_qty read sits inside a try, so a text of only two characters just
             // sets the status message there.
-            String s_tt = System.Text.Encoding.ASCII.GetString(model_tmp);
-            char[] ch_s_tt = s_tt.ToCharArray();
+            char[] model_chars = System.Text.Encoding.ASCII.GetString(model_tmp).ToCharArray();
 
             // can_type stays 0 unless the second-to-last character is 'D', in which case it
             // becomes 1. Example: a model text ending in "2D4" gives 1, while one ending in "204"
             // gives 0.
             UtilParam.can_type = 0;
-            if (ch_s_tt.Length >= 2 && ch_s_tt[ch_s_tt.Length - 2].Equals('D'))
+            if (model_chars.Length >= 2 && model_chars[model_chars.Length - 2].Equals('D'))
             {
                 UtilParam.can_type = 1;
             }
@@ -117,7 +116,7 @@ namespace CAN_HUB
                 // for anything else, and the catch turns that into a red status message. Counts of
                 // 0 or 5 to 9 parse fine but hit the default cases below, so no speed group or
                 // status panel is shown.
-                UtilParam.can_chl = short.Parse(ch_s_tt[ch_s_tt.Length - 1].ToString());
+                UtilParam.can_chl = short.Parse(model_chars[model_chars.Length - 1].ToString());
             }
             catch (Exception ex)
             {
@@ -267,7 +266,7 @@ namespace CAN_HUB
             try
             {
                 // Example: a model text ending in "2D4" gives an af_qty of 2.
-                UtilParam.af_qty = short.Parse(ch_s_tt[ch_s_tt.Length - 3].ToString());
+                UtilParam.af_qty = short.Parse(model_chars[model_chars.Length - 3].ToString());
             }
             catch (Exception ex)
             {
@@ -384,57 +383,57 @@ namespace CAN_HUB
                     double baud_c_af = Math.Round(((sjw_af + tseg1_af) * 1.0 / (sjw_af + tseg1_af + tseg2_af)) * 100, 2);
                     baud_c_af = Math.Round(baud_c_af, 3);
 
-                    String trs_txt = "";
+                    String af_timing_hex = "";
 
                     // Builds the arbitration hex text from the bytes Util.intToBytes returns for
                     // sjw and brp. Bit positions 8 down to 3 of brp's second byte are overwritten
                     // through set_bit, each from sjw's first byte tested against one of the first
                     // six UtilParam.bit_get masks.
                     byte[] tmp_byte = Util.intToBytes(sjw_af);
-                    byte[] tmp_byte_4 = Util.intToBytes(brp_af);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    byte[] brp_bytes = Util.intToBytes(brp_af);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    af_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     byte[] tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
+                    tmp_byte_2[0] = brp_bytes[1];
                     // Appends the hex text ByteToHexStr gives for the brp bytes with argument 1,
                     // then for the modified second byte alone. Each piece is padded to at least
                     // two characters.
-                    trs_txt += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     // The tseg1 and tseg2 counts (after +1) come next, each as hex padded to at
                     // least two characters. The order is therefore the brp and sjw part, then
                     // tseg1, then tseg2.
                     tmp_byte = Util.intToBytes(tseg1_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
                     tmp_byte = Util.intToBytes(tseg2_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
 
 
                     // The data-phase hex text is assembled in the same order from sjw_df, brp_df,
                     // tseg1_df and tseg2_df.
-                    String trs_txt2 = "";
+                    String df_timing_hex = "";
                     byte[] tmp_byte_txt2 = Util.intToBytes(sjw_df);
-                    tmp_byte_4 = Util.intToBytes(brp_df);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    brp_bytes = Util.intToBytes(brp_df);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    df_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    tmp_byte_2[0] = brp_bytes[1];
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     tmp_byte_txt2 = Util.intToBytes(tseg1_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
                     tmp_byte_txt2 = Util.intToBytes(tseg2_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
 
                     // The data phase uses the same speed and sample-point formulas. Example: brp
                     // 1, sjw 1, tseg1 22, tseg2 7 give 60,000,000 / 30 = 2,000,000, shown as 2000
@@ -447,8 +446,8 @@ namespace CAN_HUB
                     // The doubles are turned into text with the current culture, so the decimal
                     // separator follows the Windows regional settings.
                     string baud_AF_DF = baud_af + "kbps(" + baud_c_af + "%)," + baud_df + "kbps(" + baud_c_df + "%),";//仲裁域            参考数据域
-                    string baud_T1_T2_SJW = "60," + trs_txt;
-                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + trs_txt2;
+                    string baud_T1_T2_SJW = "60," + af_timing_hex;
+                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + df_timing_hex;
 
                     // The final text reads like "1000kbps(80%),2000kbps(76.67%),(60,<arbitration
                     // hex>,<data hex>)". Arbitration values come first, then data values, then the
@@ -547,45 +546,45 @@ namespace CAN_HUB
                     double baud_c_af = Math.Round(((sjw_af + tseg1_af) * 1.0 / (sjw_af + tseg1_af + tseg2_af)) * 100, 2);
                     baud_c_af = Math.Round(baud_c_af, 3);
 
-                    String trs_txt = "";
+                    String af_timing_hex = "";
 
                     byte[] tmp_byte = Util.intToBytes(sjw_af);
-                    byte[] tmp_byte_4 = Util.intToBytes(brp_af);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    byte[] brp_bytes = Util.intToBytes(brp_af);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    af_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     byte[] tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
-                    trs_txt += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    tmp_byte_2[0] = brp_bytes[1];
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     tmp_byte = Util.intToBytes(tseg1_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
                     tmp_byte = Util.intToBytes(tseg2_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
 
 
-                    String trs_txt2 = "";
+                    String df_timing_hex = "";
                     byte[] tmp_byte_txt2 = Util.intToBytes(sjw_df);
-                    tmp_byte_4 = Util.intToBytes(brp_df);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    brp_bytes = Util.intToBytes(brp_df);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    df_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    tmp_byte_2[0] = brp_bytes[1];
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     tmp_byte_txt2 = Util.intToBytes(tseg1_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
                     tmp_byte_txt2 = Util.intToBytes(tseg2_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
 
                     double baud_df = 1000.0 * 1000 * 60 / brp_df / (sjw_df + tseg1_df + tseg2_df);
                     baud_df = (Math.Floor(baud_df)) / 1000;
@@ -593,8 +592,8 @@ namespace CAN_HUB
                     baud_c_df = Math.Round(baud_c_df, 3);
 
                     string baud_AF_DF = baud_af + "kbps(" + baud_c_af + "%)," + baud_df + "kbps(" + baud_c_df + "%),";//仲裁域            参考数据域
-                    string baud_T1_T2_SJW = "60," + trs_txt;
-                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + trs_txt2;
+                    string baud_T1_T2_SJW = "60," + af_timing_hex;
+                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + df_timing_hex;
 
                     // Written only inside the enabled branch; otherwise the box stays empty from
                     // the clearing at the top.
@@ -688,45 +687,45 @@ namespace CAN_HUB
                     double baud_c_af = Math.Round(((sjw_af + tseg1_af) * 1.0 / (sjw_af + tseg1_af + tseg2_af)) * 100, 2);
                     baud_c_af = Math.Round(baud_c_af, 3);
 
-                    String trs_txt = "";
+                    String af_timing_hex = "";
 
                     byte[] tmp_byte = Util.intToBytes(sjw_af);
-                    byte[] tmp_byte_4 = Util.intToBytes(brp_af);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    byte[] brp_bytes = Util.intToBytes(brp_af);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    af_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     byte[] tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
-                    trs_txt += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    tmp_byte_2[0] = brp_bytes[1];
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     tmp_byte = Util.intToBytes(tseg1_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
                     tmp_byte = Util.intToBytes(tseg2_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
 
 
-                    String trs_txt2 = "";
+                    String df_timing_hex = "";
                     byte[] tmp_byte_txt2 = Util.intToBytes(sjw_df);
-                    tmp_byte_4 = Util.intToBytes(brp_df);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    brp_bytes = Util.intToBytes(brp_df);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    df_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    tmp_byte_2[0] = brp_bytes[1];
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     tmp_byte_txt2 = Util.intToBytes(tseg1_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
                     tmp_byte_txt2 = Util.intToBytes(tseg2_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
 
                     double baud_df = 1000.0 * 1000 * 60 / brp_df / (sjw_df + tseg1_df + tseg2_df);
                     baud_df = (Math.Floor(baud_df)) / 1000;
@@ -734,8 +733,8 @@ namespace CAN_HUB
                     baud_c_df = Math.Round(baud_c_df, 3);
 
                     string baud_AF_DF = baud_af + "kbps(" + baud_c_af + "%)," + baud_df + "kbps(" + baud_c_df + "%),";//仲裁域            参考数据域
-                    string baud_T1_T2_SJW = "60," + trs_txt;
-                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + trs_txt2;
+                    string baud_T1_T2_SJW = "60," + af_timing_hex;
+                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + df_timing_hex;
 
                     txt_baud_c_val_can2.Text = baud_AF_DF + "(" + baud_T1_T2_SJW + ")";
 
@@ -826,45 +825,45 @@ namespace CAN_HUB
                     double baud_c_af = Math.Round(((sjw_af + tseg1_af) * 1.0 / (sjw_af + tseg1_af + tseg2_af)) * 100, 2);
                     baud_c_af = Math.Round(baud_c_af, 3);
 
-                    String trs_txt = "";
+                    String af_timing_hex = "";
 
                     byte[] tmp_byte = Util.intToBytes(sjw_af);
-                    byte[] tmp_byte_4 = Util.intToBytes(brp_af);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    byte[] brp_bytes = Util.intToBytes(brp_af);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    af_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     byte[] tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
-                    trs_txt += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    tmp_byte_2[0] = brp_bytes[1];
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     tmp_byte = Util.intToBytes(tseg1_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
                     tmp_byte = Util.intToBytes(tseg2_af);
-                    trs_txt += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
+                    af_timing_hex += Util.ByteToHexStr(tmp_byte, 1).PadLeft(2, '0');
 
 
-                    String trs_txt2 = "";
+                    String df_timing_hex = "";
                     byte[] tmp_byte_txt2 = Util.intToBytes(sjw_df);
-                    tmp_byte_4 = Util.intToBytes(brp_df);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
-                    tmp_byte_4[1] = Util.set_bit(tmp_byte_4[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_4, 1).PadLeft(2, '0');
+                    brp_bytes = Util.intToBytes(brp_df);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 8, (tmp_byte_txt2[0] & UtilParam.bit_get[0]) == UtilParam.bit_get[0]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 7, (tmp_byte_txt2[0] & UtilParam.bit_get[1]) == UtilParam.bit_get[1]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 6, (tmp_byte_txt2[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 5, (tmp_byte_txt2[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 4, (tmp_byte_txt2[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4]);
+                    brp_bytes[1] = Util.set_bit(brp_bytes[1], 3, (tmp_byte_txt2[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5]);
+                    df_timing_hex += Util.ByteToHexStr(brp_bytes, 1).PadLeft(2, '0');
                     tmp_byte_2 = new byte[1];
-                    tmp_byte_2[0] = tmp_byte_4[1];
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
+                    tmp_byte_2[0] = brp_bytes[1];
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_2, 1).PadLeft(2, '0');
 
                     tmp_byte_txt2 = Util.intToBytes(tseg1_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
                     tmp_byte_txt2 = Util.intToBytes(tseg2_df);
-                    trs_txt2 += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
+                    df_timing_hex += Util.ByteToHexStr(tmp_byte_txt2, 1).PadLeft(2, '0');
 
                     double baud_df = 1000.0 * 1000 * 60 / brp_df / (sjw_df + tseg1_df + tseg2_df);
                     baud_df = (Math.Floor(baud_df)) / 1000;
@@ -872,8 +871,8 @@ namespace CAN_HUB
                     baud_c_df = Math.Round(baud_c_df, 3);
 
                     string baud_AF_DF = baud_af + "kbps(" + baud_c_af + "%)," + baud_df + "kbps(" + baud_c_df + "%),";//仲裁域            参考数据域
-                    string baud_T1_T2_SJW = "60," + trs_txt;
-                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + trs_txt2;
+                    string baud_T1_T2_SJW = "60," + af_timing_hex;
+                    baud_T1_T2_SJW = baud_T1_T2_SJW + "," + df_timing_hex;
 
                     // As for the other channels, the text is only replaced when custom timing is
                     // enabled.

@@ -102,12 +102,12 @@ namespace CAN_HUB
             {
                 // The selected page is matched by its Name against the saved pages, so the page
                 // leaves tab_menu but stays in tempTabPages for later re-attachment.
-                String curTag = tab_menu.TabPages[tab_menu.SelectedIndex].Name;
+                String curName = tab_menu.TabPages[tab_menu.SelectedIndex].Name;
                 if (tempTabPages != null)
                 {
                     foreach (TabPage page in tempTabPages)
                     {
-                        if (curTag.Equals(page.Name))
+                        if (curName.Equals(page.Name))
                         {
                             // Detaching through Parent = null hides the page without disposing it;
                             // tv_dev_AfterSelect puts it back by setting Parent again.
@@ -234,11 +234,11 @@ namespace CAN_HUB
         {
             try
             {
-                String serialNumber = "";
+                String settings_text = "";
                 // Example content: "cmd_af2d2_port:COM3\nupg_file_url:" followed by the path;
                 // reading it back depends on these exact key prefixes.
-                serialNumber += "cmd_af2d2_port:" + this.cmd_af2d2_port.Text + "\n";
-                serialNumber += "upg_file_url:" + UtilParam.upg_file_url;
+                settings_text += "cmd_af2d2_port:" + this.cmd_af2d2_port.Text + "\n";
+                settings_text += "upg_file_url:" + UtilParam.upg_file_url;
                 if (!System.IO.File.Exists(UtilParam.Local_Connection_Information_File))
                 {
                     // Both branches open with FileMode.Create, so an existing file is always
@@ -246,7 +246,7 @@ namespace CAN_HUB
                     // trailing newline.
                     System.IO.FileStream fs = new System.IO.FileStream(UtilParam.Local_Connection_Information_File, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
-                    sw.Write(serialNumber);
+                    sw.Write(settings_text);
                     fs.Flush();
                     sw.Close();
                     fs.Close();
@@ -255,7 +255,7 @@ namespace CAN_HUB
                 {
                     System.IO.FileStream fs = new System.IO.FileStream(UtilParam.Local_Connection_Information_File, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
-                    sw.WriteLine(serialNumber);
+                    sw.WriteLine(settings_text);
                     sw.Close();
                     fs.Close();
                 }
@@ -272,8 +272,7 @@ namespace CAN_HUB
             }
             // The process is killed outright rather than left to exit normally, which also ends
             // any worker thread still polling the serial port.
-            System.Diagnostics.Process nowProcess = System.Diagnostics.Process.GetCurrentProcess();
-            nowProcess.Kill();
+            System.Diagnostics.Process.GetCurrentProcess().Kill();
         }
 
         /// <summary>
@@ -308,13 +307,13 @@ namespace CAN_HUB
         /// Meant to run on its own thread: it shows a Status_Info message for three seconds and
         /// then clears it, so the caller's thread never blocks.
         /// </summary>
-        public void show_status_info(object objectc)
+        public void show_status_info(object status_obj)
         {
             try
             {
                 // The argument must be a Status_Info; any other type throws here and lands in the
                 // catch, which shows the generic failure text.
-                Status_Info status_Info =  (Status_Info) objectc;
+                Status_Info status_Info =  (Status_Info) status_obj;
                 this.Invoke(new EventHandler(delegate
                 {
                     this.lb_status.Text = "";
@@ -482,8 +481,8 @@ namespace CAN_HUB
             // The flag is set on the UI thread before the worker starts, so a second click that
             // arrives right away is refused at the check above.
             UtilParam.is_working = 1;
-            Thread readinfot = new Thread(new ThreadStart(default_set));
-            readinfot.Start();
+            Thread default_thread = new Thread(new ThreadStart(default_set));
+            default_thread.Start();
         }
 
 
@@ -643,8 +642,8 @@ namespace CAN_HUB
             this.lb_status.Text = "重启中...";
             this.lb_status.ForeColor = Color.Gray;
             UtilParam.is_working = 1;
-            Thread readinfot = new Thread(new ThreadStart(reset));
-            readinfot.Start();
+            Thread reset_thread = new Thread(new ThreadStart(reset));
+            reset_thread.Start();
         }
 
         /// <summary>
@@ -657,9 +656,9 @@ namespace CAN_HUB
             {
                 // The serialized local configuration is used only for its length, which sets how
                 // many bytes are rebuilt from the device.
-                Byte[] strw = aPP.app_conf.Serialize(); //定值配置工具
+                Byte[] local_conf_bytes = aPP.app_conf.Serialize(); //定值配置工具
                 
-                int pageTotal = (int)Math.Ceiling((float)(strw.Length / UtilParam.WRITE_PACKAGE_EVERY));//总包数
+                int pageTotal = (int)Math.Ceiling((float)(local_conf_bytes.Length / UtilParam.WRITE_PACKAGE_EVERY));//总包数
                 if(pageTotal<0)
                 {
                     pageTotal = 0;
@@ -679,10 +678,10 @@ namespace CAN_HUB
                 int count = UtilParam.page_size_read_back - page_head_len - page_tail_len;
                 byte[] page_data = new byte[count];
                 byte[] crc16 = new byte[2];
-                int fw_write_off = 0;//写偏移
-                // fw_data is sized to the local configuration so that Deserialize gets a buffer
+                int conf_write_off = 0;//写偏移
+                // conf_data is sized to the local configuration so that Deserialize gets a buffer
                 // of the length Serialize produced.
-                byte[] fw_data = new byte[strw.Length];
+                byte[] conf_data = new byte[local_conf_bytes.Length];
                 double percentage_ = 0;
 
                 //按包发送读指令。
@@ -806,11 +805,11 @@ namespace CAN_HUB
                     //每次拷贝到结构体中
                     for (int j=0; j < count; j++)
                     {
-                        // Bytes past the local configuration length are dropped, so fw_write_off
-                        // never exceeds strw.Length.
-                        if (fw_write_off < strw.Length)
+                        // Bytes past the local configuration length are dropped, so conf_write_off
+                        // never exceeds local_conf_bytes.Length.
+                        if (conf_write_off < local_conf_bytes.Length)
                         {
-                           fw_data[fw_write_off++] = page_data[j];
+                           conf_data[conf_write_off++] = page_data[j];
                         }
                     }
                 }
@@ -820,7 +819,7 @@ namespace CAN_HUB
         
                 // The rebuilt bytes replace the local configuration, so later serializing sends
                 // back what was read from the device.
-                appConfDev.app_conf = appConfDev.app_conf.Deserialize(fw_data);
+                appConfDev.app_conf = appConfDev.app_conf.Deserialize(conf_data);
                 this.aPP.app_conf = appConfDev.app_conf;
 
                 string serial_str = "";

@@ -179,12 +179,11 @@ namespace CAN_HUB
                 return;
             }
             int id = 0;
-            string canid_s = "";
             // Each of the 16 router words covers two devices, giving 32 in all. The first device
             // of a pair uses bits 5 to 8 (bit 5 + channel), and the second uses bits 1 to 4 (bit 1
             // + channel). With id counting from 0, device index 4 maps to word 2 through the first
             // check. On channel 1, that clears bit 6 of router[2].
-            for (int index = 0; index < 16; index++)
+            for (int index = 0; index < UtilParam.ALL_DEVICE_SIZE; index++)
             {
                 // Matches only when the edited device is also the target, so at most one of the 32
                 // slots is cleared per call. The can_chl rules mirror the checkbox locking above,
@@ -328,7 +327,7 @@ namespace CAN_HUB
             // The exported data is whatever aPP.app_conf holds now, including unsaved edits,
             // converted by Util.ByteToHexStr over the whole array.
             byte[] bytes = aPP.app_conf.Serialize();
-            string salve_his = Util.ByteToHexStr(bytes, bytes.Length);
+            string config_hex = Util.ByteToHexStr(bytes, bytes.Length);
 
             // The default name carries a timestamp to the second, for example
             // CAN_HUB_20240101093000.dc.
@@ -364,7 +363,7 @@ namespace CAN_HUB
                     using (System.IO.FileStream fs1 = new System.IO.FileStream(selectFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))//创建写入文件 
                     using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs1))
                     {
-                        sw.Write(salve_his);
+                        sw.Write(config_hex);
                         fs1.Flush();
                         sw.Close();
                         fs1.Close();
@@ -375,7 +374,7 @@ namespace CAN_HUB
                     using (System.IO.FileStream fs = new System.IO.FileStream(selectFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                     using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs))
                     {
-                        sw.WriteLine(salve_his);
+                        sw.WriteLine(config_hex);
                         sw.Close();
                         fs.Close();
                     }
@@ -423,15 +422,15 @@ namespace CAN_HUB
                     show_lb_info("导入失败，请先进行读取操作！", Color.Red);
                     return;
                 }
-                OpenFileDialog saveFileDialog = new OpenFileDialog();
-                saveFileDialog.Multiselect = false;
-                saveFileDialog.Title = "请选择文件";
-                saveFileDialog.Filter = "dc|*.dc|所有文件(*.*)|*.*";
+                OpenFileDialog openFileDialog = new OpenFileDialog();
+                openFileDialog.Multiselect = false;
+                openFileDialog.Title = "请选择文件";
+                openFileDialog.Filter = "dc|*.dc|所有文件(*.*)|*.*";
 
                 string selectFileName = "";
-                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    selectFileName = saveFileDialog.FileName;
+                    selectFileName = openFileDialog.FileName;
                 }
                 else
                 {
@@ -452,7 +451,7 @@ namespace CAN_HUB
                         string line;
                         while ((line = sr.ReadLine()) != null)
                         {
-                            temp_txt += line.ToString();
+                            temp_txt += line;
                         }
                         sr.Close();
                     }
@@ -469,20 +468,20 @@ namespace CAN_HUB
                 // The current configuration is serialized only to learn the expected byte count.
                 // Integer division means a trailing odd character is tolerated: with 512 expected
                 // bytes, a text of 1024 or 1025 characters passes.
-                byte[] salve_his = aPP.app_conf.Serialize();
+                byte[] current_bytes = aPP.app_conf.Serialize();
 
-                if (salve_his.Length != (temp_txt.Length / 2))
+                if (current_bytes.Length != (temp_txt.Length / 2))
                 {
                     add_debug_rec(Util.getTime(), "异常，长度不一致!", Color.Red);
                     show_lb_info("异常，长度不一致!", Color.Red);
                     return;
                 }
 
-                byte[] set_byte = new byte[salve_his.Length];
+                byte[] set_byte = new byte[current_bytes.Length];
                 // The text is cut into two-character pieces; each is parsed by Util.StrToHexByte
                 // and only its first byte is kept.
                 string[] ret = Util.SplitByLen(temp_txt, 2);
-                for (int index = 0; index < salve_his.Length; index++)
+                for (int index = 0; index < current_bytes.Length; index++)
                 {
                     byte[] da = Util.StrToHexByte(ret[index]);
                     set_byte[index] = da[0];
@@ -808,8 +807,7 @@ namespace CAN_HUB
             // 2 for word 0, 3 and 4 for word 1, then 5 as the first slot of word 2. That clears
             // bit 5 + channel of router[2], the same slot the combo box version uses for index 4.
             int id = 1;
-            string canid_s = "";
-            for (int index = 0; index < 16; index++)
+            for (int index = 0; index < UtilParam.ALL_DEVICE_SIZE; index++)
             {
                 if ((id + "").Equals(this.txt_device_id.Text) && txt_device_id.Text.Equals(this.txt_sel_device.Text))
                 {

@@ -638,7 +638,7 @@ namespace CAN_HUB
                 // "cmd_af2d2_port" and value "COM3".
                 while ((line = sr.ReadLine()) != null)
                 {
-                    set_str = line.ToString();
+                    set_str = line;
                     //读取k-v
                     set_str.Substring(0, set_str.IndexOf(":"));
 
