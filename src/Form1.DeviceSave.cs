@@ -95,35 +95,35 @@ namespace CAN_HUB
                 {
                     package_num = 0;
                 }
-                int pack_index = 0, frame_index = 0,read_index = 0,rev_len = 0;
+                int pack_index = 0, frame_index = 0,read_index = 0,expect_len = 0;
                 double percentage_ = 0;
                 for (pack_index = 0; pack_index < package_num; pack_index++)
                 {
                     frame_index = 0;
                     // With 9 header bytes and 4 tail bytes, the 533-byte buffer leaves room for a
                     // payload of up to 520 bytes.
-                    byte[] left_chip = new byte[533];
+                    byte[] send_frame = new byte[533];
                     // Every frame starts with the same three header bytes and the value 1 in byte
                     // 3; check_save uses 3 in that position instead.
-                    left_chip[frame_index++] = 104;
-                    left_chip[frame_index++] = 58;
-                    left_chip[frame_index++] = 87;
-                    left_chip[frame_index++] = 1;
+                    send_frame[frame_index++] = 104;
+                    send_frame[frame_index++] = 58;
+                    send_frame[frame_index++] = 87;
+                    send_frame[frame_index++] = 1;
                     // Byte 4 marks the last packet with 0 and every earlier packet with 1.
                     if (pack_index == package_num - 1)
                     {
-                        left_chip[frame_index++] = 0;
+                        send_frame[frame_index++] = 0;
                     }
                     else
                     {
-                        left_chip[frame_index++] = 1;
+                        send_frame[frame_index++] = 1;
                     }
                     // The packet index and the payload length follow as big-endian 16-bit values,
                     // high byte first.
-                    left_chip[frame_index++] = (byte)(pack_index >> 8);
-                    left_chip[frame_index++] = (byte)(pack_index);
-                    left_chip[frame_index++] = (byte)(UtilParam.WRITE_PACKAGE_EVERY_I >> 8);
-                    left_chip[frame_index++] = (byte)(UtilParam.WRITE_PACKAGE_EVERY_I);
+                    send_frame[frame_index++] = (byte)(pack_index >> 8);
+                    send_frame[frame_index++] = (byte)(pack_index);
+                    send_frame[frame_index++] = (byte)(UtilParam.WRITE_PACKAGE_EVERY_I >> 8);
+                    send_frame[frame_index++] = (byte)(UtilParam.WRITE_PACKAGE_EVERY_I);
                     for (int i = 0; i < UtilParam.WRITE_PACKAGE_EVERY_I; i++)
                     {
                         // Once the configuration is used up, the last packet is padded with zeros
@@ -131,10 +131,10 @@ namespace CAN_HUB
                         // 512 to 999 plus 24 zeros in the second packet.
                         if (read_index >= field_data.Length)
                         {
-                            left_chip[frame_index++] = 0;
+                            send_frame[frame_index++] = 0;
                             continue;
                         }
-                        left_chip[frame_index++] = field_data[read_index++];
+                        send_frame[frame_index++] = field_data[read_index++];
                     }
 
                     // The CRC covers the header and payload only, meaning every byte written so
@@ -142,24 +142,23 @@ namespace CAN_HUB
                     byte[] crc_data = new byte[frame_index];
                     for (int i = 0; i < frame_index; i++)
                     {
-                        crc_data[i] = left_chip[i];
+                        crc_data[i] = send_frame[i];
                     }
                     //校验整个数据包是否完整；
                     byte[] crc_data_res = CRC.CRC16(crc_data);
-                    left_chip[frame_index++] = crc_data_res[0];
-                    left_chip[frame_index++] = crc_data_res[1];
+                    send_frame[frame_index++] = crc_data_res[0];
+                    send_frame[frame_index++] = crc_data_res[1];
                     // The fixed two-byte trailer closes each frame, and the reply check below
                     // compares it against the last two bytes of the response.
-                    left_chip[frame_index++] = 69;
-                    left_chip[frame_index++] = 46;
+                    send_frame[frame_index++] = 69;
+                    send_frame[frame_index++] = 46;
 
                     //重置接收长度和接受位置；
                     UtilParam.rev_len = 0;
                     // These counters are reset before writing so that the length polled below
                     // reflects only the reply to this packet.
                     usb_recv_index = 0;
-                    string str = Util.ByteToHexStrTrim(left_chip, frame_index);
-                    af2d2_serial.Write(left_chip, 0, frame_index);
+                    af2d2_serial.Write(send_frame, 0, frame_index);
 
                     // Progress is rounded up: packet 1 of 3 gives Ceiling(33.33) = 34%, and the
                     // last packet always shows 100%.
@@ -169,12 +168,12 @@ namespace CAN_HUB
                         lb_status.ForeColor = Color.Gray;
                     }));
 
-                    rev_len = UtilParam.save_success_len_cust;
+                    expect_len = UtilParam.save_success_len_cust;
                     // Polls the received length up to TIMEOUT_RUN - 1 times with a short delay,
                     // stopping early once the expected reply length arrives.
                     for (var i = 1; i < UtilParam.TIMEOUT_RUN; i++)
                     {
-                        if (UtilParam.rev_len == rev_len)
+                        if (UtilParam.rev_len == expect_len)
                         {
                             break;
                         }
@@ -193,7 +192,7 @@ namespace CAN_HUB
                         return;
                     }
 
-                    if (UtilParam.rev_len != rev_len)
+                    if (UtilParam.rev_len != expect_len)
                     {
                         this.Invoke(new EventHandler(delegate {
                             lb_status.Text = "保存信息失败,返回长度不对，请检查！";
@@ -205,7 +204,7 @@ namespace CAN_HUB
 
                     // The reply must repeat the first three header bytes and end with the same two
                     // trailer bytes as the frame that was sent.
-                    if (!(usb_recv_frame[0] == left_chip[0] && usb_recv_frame[1] == left_chip[1] && usb_recv_frame[2] == left_chip[2] && usb_recv_frame[rev_len - 2] == left_chip[frame_index - 2] && usb_recv_frame[rev_len - 1] == left_chip[frame_index - 1]))
+                    if (!(usb_recv_frame[0] == send_frame[0] && usb_recv_frame[1] == send_frame[1] && usb_recv_frame[2] == send_frame[2] && usb_recv_frame[expect_len - 2] == send_frame[frame_index - 2] && usb_recv_frame[expect_len - 1] == send_frame[frame_index - 1]))
                     {
                         this.Invoke(new EventHandler(delegate {
                             lb_status.Text = "保存信息失败,返回数据头尾检验不对，请检查！";
@@ -215,7 +214,7 @@ namespace CAN_HUB
                         return;
                     }
 
-                    if ((usb_recv_frame[4] != left_chip[4] || usb_recv_frame[5] != left_chip[5] || usb_recv_frame[6] != left_chip[6])  && (pack_index != package_num - 1))
+                    if ((usb_recv_frame[4] != send_frame[4] || usb_recv_frame[5] != send_frame[5] || usb_recv_frame[6] != send_frame[6])  && (pack_index != package_num - 1))
                     {
                         this.Invoke(new EventHandler(delegate {
                             lb_status.Text = "保存信息失败,返回功能码不对，请检查！";
@@ -323,30 +322,30 @@ namespace CAN_HUB
             {
                 // The check command is 8 bytes: the usual header, command value 3, the two CRC
                 // bytes and the trailer.
-                byte[] crc_data = new byte[8];
-                crc_data[0] = 104;
-                crc_data[1] = 58;
-                crc_data[2] = 87;
-                crc_data[3] = 3;
-                crc_data[4] = crc_data_res[0];
-                crc_data[5] = crc_data_res[1];
-                crc_data[6] = 69;
-                crc_data[7] = 46;
+                byte[] check_cmd = new byte[8];
+                check_cmd[0] = 104;
+                check_cmd[1] = 58;
+                check_cmd[2] = 87;
+                check_cmd[3] = 3;
+                check_cmd[4] = crc_data_res[0];
+                check_cmd[5] = crc_data_res[1];
+                check_cmd[6] = 69;
+                check_cmd[7] = 46;
 
-                string str = Util.ByteToHexStrTrim(crc_data, crc_data.Length);
-                add_debug_rec(Util.getTime(), "发送校验指令>>" + str + " 长度>>" + crc_data.Length, Color.Blue);
+                string str = Util.ByteToHexStrTrim(check_cmd, check_cmd.Length);
+                add_debug_rec(Util.getTime(), "发送校验指令>>" + str + " 长度>>" + check_cmd.Length, Color.Blue);
 
                 UtilParam.rev_len = 0;
                 usb_recv_index = 0;
-                af2d2_serial.Write(crc_data, 0, crc_data.Length);
+                af2d2_serial.Write(check_cmd, 0, check_cmd.Length);
                 Status_Info info = new Status_Info();
                 int i = 0;
                 // The device's answer to the check command is expected to be exactly 13 bytes,
                 // waited for over at most 2000 short delays.
-                int read_left_len = 13;
+                int expect_len = 13;
                 for (i = 0; i < 2000; i++)
                 {
-                    if (UtilParam.rev_len == read_left_len)
+                    if (UtilParam.rev_len == expect_len)
                     {
                         break;
                     }
@@ -377,7 +376,7 @@ namespace CAN_HUB
                 }
 
 
-                if (UtilParam.rev_len != read_left_len)
+                if (UtilParam.rev_len != expect_len)
                 {
                     Console.WriteLine(Util.getTime() + "超时");
                     this.Invoke(new EventHandler(delegate {

@@ -85,9 +85,9 @@ namespace CAN_HUB
                         // Parentheses are removed wherever they occur and the rest is split on
                         // commas, so "(a,b,c,d,e)" and "a,b,c,d,e" both give five fields. Spaces
                         // inside a field are kept as they are.
-                        string point_temp = txt_baud_c_val_can0.Text.ToString().Replace("(", "");
-                        point_temp = point_temp.Replace(")", "");
-                        string[] result = point_temp.Split(',');
+                        string baud_text = txt_baud_c_val_can0.Text.Replace("(", "");
+                        baud_text = baud_text.Replace(")", "");
+                        string[] result = baud_text.Split(',');
                         // Exactly five fields are required; four or six abort here. Only field 3
                         // (arbitration phase) and field 4 (data phase) are read below, each as
                         // eight hex digits, so a shorter one aborts here too.
@@ -101,75 +101,74 @@ namespace CAN_HUB
                         {
                             #region 仲裁域
                             // 同步段 仲裁域 不为16进制 4位
-                            string[] str_apa = Util.SplitByLen(result[3], 2);
-                            // str_apa is field 3 cut by Util.SplitByLen into length-2 pieces.
+                            string[] arb_pieces = Util.SplitByLen(result[3], 2);
+                            // arb_pieces is field 3 cut by Util.SplitByLen into length-2 pieces.
                             // Pieces 0 to 3 are all indexed below, so the field must yield at
                             // least four. Here piece 2 goes through Util.StrToHexByte and only its
                             // first byte is kept.
-                            byte[] arbfreq = Util.StrToHexByte(str_apa[2]);
-                            byte[] arb_freq_int1 = new byte[4];
-                            arb_freq_int1[0] = arbfreq[0];
+                            byte[] tseg1_hex_af = Util.StrToHexByte(arb_pieces[2]);
+                            byte[] tseg1_int_af = new byte[4];
+                            tseg1_int_af[0] = tseg1_hex_af[0];
                             // Bytes 1 to 3 of the buffer stay zero, so ToUInt16 reads byte 0 as
                             // the low byte with a zero high byte. The result is just the parsed
                             // byte, from 0 to 255.
-                            int arbitration_freq = BitConverter.ToUInt16(arb_freq_int1, 0);
+                            int tseg1_num_af = BitConverter.ToUInt16(tseg1_int_af, 0);
                             // The entered count is stored one lower: a first byte of 0x10 (16) is
                             // stored as 15. Zero is left at zero rather than becoming -1.
-                            if (arbitration_freq > 0) arbitration_freq--;
-                            byte[] arbitration_freq_d = Util.intToBytes(arbitration_freq);
+                            if (tseg1_num_af > 0) tseg1_num_af--;
+                            byte[] tseg1_af_d = Util.intToBytes(tseg1_num_af);
                             // Only element 0 of Util.intToBytes's result is kept, so tseg1_af is
                             // always a single byte.
-                            aPP.app_conf.can0_conf.tseg1_af = arbitration_freq_d[0];
+                            aPP.app_conf.can0_conf.tseg1_af = tseg1_af_d[0];
 
                             // 同步段 波特率部分 不足16进制 在前面补00 7位
-                            byte[] arbinteg = Util.StrToHexByte(str_apa[3]);
+                            byte[] tseg2_hex_af = Util.StrToHexByte(arb_pieces[3]);
                             // Piece 3 takes the same path as piece 2: first parsed byte, minus one
                             // unless zero, then stored in tseg2_af. A first byte of 0x03 gives 2.
-                            byte[] arb_integ_int1 = new byte[4];
-                            arb_integ_int1[0] = arbinteg[0];
-                            int arb_integ1 = BitConverter.ToUInt16(arb_integ_int1, 0);
-                            if (arb_integ1 > 0) arb_integ1--;
-                            byte[] arb_integ2 = Util.intToBytes(arb_integ1);
-                            aPP.app_conf.can0_conf.tseg2_af = arb_integ2[0];
+                            byte[] tseg2_int_af = new byte[4];
+                            tseg2_int_af[0] = tseg2_hex_af[0];
+                            int tseg2_num_af = BitConverter.ToUInt16(tseg2_int_af, 0);
+                            if (tseg2_num_af > 0) tseg2_num_af--;
+                            byte[] tseg2_af_d = Util.intToBytes(tseg2_num_af);
+                            aPP.app_conf.can0_conf.tseg2_af = tseg2_af_d[0];
 
                             // 传输延时 13位  超频系数 与后6位合并
-                            byte[] freqcy = new byte[2];
+                            byte[] brp_bytes_af = new byte[2];
                             // brp_af is built from two pieces: piece 0 supplies the low byte and
                             // piece 1 the high byte of a 16-bit value.
-                            freqcy[0] = Util.StrToHexByte(str_apa[0])[0];
-                            freqcy[1] = Util.StrToHexByte(str_apa[1])[0];
+                            brp_bytes_af[0] = Util.StrToHexByte(arb_pieces[0])[0];
+                            brp_bytes_af[1] = Util.StrToHexByte(arb_pieces[1])[0];
                             // Before the bytes are combined, Util.set_bit is called with false for
                             // positions 3 through 8 of the high byte. Only what those calls leave
                             // of piece 1 reaches brp_af.
-                            freqcy[1] = Util.set_bit(freqcy[1], 3, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 4, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 5, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 6, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 7, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 8, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 3, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 4, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 5, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 6, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 7, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 8, false);
                             // ToUInt16 on {low, high} gives low + high × 256; for example, low
                             // 0x20 and a remaining high byte of 0x01 give 0x0120, which is 288.
                             // Unlike tseg1 and tseg2, brp is stored without subtracting one.
-                            uint arb_frequency1 = BitConverter.ToUInt16(freqcy, 0);
-                            aPP.app_conf.can0_conf.brp_af = (ushort)arb_frequency1;
+                            aPP.app_conf.can0_conf.brp_af = BitConverter.ToUInt16(brp_bytes_af, 0);
 
                             // 同步跳转值 剩余3位
-                            byte[] sjw_af = Util.StrToHexByte(str_apa[1]);
+                            byte[] sjw_af = Util.StrToHexByte(arb_pieces[1]);
                             // sjw reuses piece 1, the same piece that supplied brp's high byte, so
                             // one pair of characters carries both values.
-                            byte c_interactive_af = 0x00;
+                            byte sjw_bits_af = 0x00;
                             // Six tests of the piece against UtilParam.bit_get entries 7 down to 2
                             // are written into positions 1 to 6 of a fresh zero byte, in reversed
                             // order: entry 7 lands in position 1 and entry 2 in position 6. How
                             // Util.set_bit numbers those positions decides the resulting value.
-                            c_interactive_af = Util.set_bit(c_interactive_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                             byte[] sjw_int_af = new byte[4];
-                            sjw_int_af[0] = c_interactive_af;
+                            sjw_int_af[0] = sjw_bits_af;
                             // The collected byte is then treated like the tseg values: read as a
                             // number from 0 to 255, lowered by one unless it is zero, and stored
                             // as element 0 of Util.intToBytes.
@@ -181,61 +180,60 @@ namespace CAN_HUB
 
                             #region 数据域
                             // 同步段 数据域 不为16进制 4位
-                            string[] str_apa1 = Util.SplitByLen(result[4], 2);
+                            string[] data_pieces = Util.SplitByLen(result[4], 2);
                             // The data phase applies the same layout to field 4: piece 2 goes to
                             // tseg1_df, piece 3 to tseg2_df, pieces 0 and 1 to brp_df, and piece 1
                             // again to sjw_df.
-                            byte[] datafreq = Util.StrToHexByte(str_apa1[2]);
-                            byte[] data_freq_int1 = new byte[4];
-                            data_freq_int1[0] = datafreq[0];
-                            int data_freq1 = BitConverter.ToUInt16(data_freq_int1, 0);
+                            byte[] tseg1_hex_df = Util.StrToHexByte(data_pieces[2]);
+                            byte[] tseg1_int_df = new byte[4];
+                            tseg1_int_df[0] = tseg1_hex_df[0];
+                            int tseg1_num_df = BitConverter.ToUInt16(tseg1_int_df, 0);
                             // Same minus-one rule as tseg1_af: a first byte of 0x0F is stored as
                             // 14, and 0 stays 0.
-                            if (data_freq1 > 0) data_freq1--;
-                            byte[] data_freq2 = Util.intToBytes(data_freq1);
-                            aPP.app_conf.can0_conf.tseg1_df = data_freq2[0];
+                            if (tseg1_num_df > 0) tseg1_num_df--;
+                            byte[] tseg1_df_d = Util.intToBytes(tseg1_num_df);
+                            aPP.app_conf.can0_conf.tseg1_df = tseg1_df_d[0];
 
                             // 同步段 波特率部分 不足16进制 在前面补00 7位
-                            byte[] datainteg = Util.StrToHexByte(str_apa1[3]);
+                            byte[] tseg2_hex_df = Util.StrToHexByte(data_pieces[3]);
                             // tseg2_df is derived from piece 3 of field 4 the same way; a first
                             // byte of 0x04 is stored as 3.
-                            byte[] data_integ_int1 = new byte[4];
-                            data_integ_int1[0] = datainteg[0];
-                            int data_integ1 = BitConverter.ToUInt16(data_integ_int1, 0);
-                            if (data_integ1 > 0) data_integ1--;
-                            byte[] data_integ2 = Util.intToBytes(data_integ1);
-                            aPP.app_conf.can0_conf.tseg2_df = data_integ2[0];
+                            byte[] tseg2_int_df = new byte[4];
+                            tseg2_int_df[0] = tseg2_hex_df[0];
+                            int tseg2_num_df = BitConverter.ToUInt16(tseg2_int_df, 0);
+                            if (tseg2_num_df > 0) tseg2_num_df--;
+                            byte[] tseg2_df_d = Util.intToBytes(tseg2_num_df);
+                            aPP.app_conf.can0_conf.tseg2_df = tseg2_df_d[0];
 
                             // 传输延时 13位 超频系数 与后6位合并
-                            byte[] data_freqcy = new byte[2];
-                            data_freqcy[0] = Util.StrToHexByte(str_apa1[0])[0];
-                            data_freqcy[1] = Util.StrToHexByte(str_apa1[1])[0];
+                            byte[] brp_bytes_df = new byte[2];
+                            brp_bytes_df[0] = Util.StrToHexByte(data_pieces[0])[0];
+                            brp_bytes_df[1] = Util.StrToHexByte(data_pieces[1])[0];
                             // Same clearing calls on piece 1 as for brp_af, so both phases limit
                             // their high byte identically.
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 3, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 4, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 5, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 6, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 7, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 8, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 3, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 4, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 5, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 6, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 7, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 8, false);
                             // brp_df keeps the combined 16-bit value with no subtraction; low 0x05
                             // with a remaining high byte of 0 gives 5.
-                            uint data_frequency1 = BitConverter.ToUInt16(data_freqcy, 0);
-                            aPP.app_conf.can0_conf.brp_df = (ushort)data_frequency1;
+                            aPP.app_conf.can0_conf.brp_df = BitConverter.ToUInt16(brp_bytes_df, 0);
 
                             // 同步跳转值 剩余3位
-                            byte[] sjw_df = Util.StrToHexByte(str_apa1[1]);
+                            byte[] sjw_df = Util.StrToHexByte(data_pieces[1]);
                             // As in the arbitration phase, piece 1 of field 4 feeds both brp_df's
                             // high byte and the sjw_df bits.
-                            byte c_interactive_df = 0x00;
-                            c_interactive_df = Util.set_bit(c_interactive_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                            byte sjw_bits_df = 0x00;
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                             byte[] sjw_int_df = new byte[4];
-                            sjw_int_df[0] = c_interactive_df;
+                            sjw_int_df[0] = sjw_bits_df;
                             // The floor at zero means a collected value of 1 and a collected value
                             // of 0 both end up stored as 0.
                             int sjw_num_df = BitConverter.ToUInt16(sjw_int_df, 0);
@@ -273,11 +271,11 @@ namespace CAN_HUB
                     aPP.app_conf.can1_conf.enable_define_bitrate = 1;
                     if (!txt_baud_c_val_can1.Text.Equals(""))
                     {
-                        string point_temp = txt_baud_c_val_can1.Text.ToString().Replace("(", "");
-                        point_temp = point_temp.Replace(")", "");
+                        string baud_text = txt_baud_c_val_can1.Text.Replace("(", "");
+                        baud_text = baud_text.Replace(")", "");
                         // Same stripping and comma split as can0; the text must again produce
                         // exactly five fields, of which only fields 3 and 4 are used.
-                        string[] result = point_temp.Split(',');
+                        string[] result = baud_text.Split(',');
                         if (result.Length != 5 || result[3].Length < 8 || result[4].Length < 8)
                         {
                             show_lb_info("校验失败，请输入can1正确的自定义波特率相关值。", Color.Red);
@@ -288,60 +286,59 @@ namespace CAN_HUB
                         {
                             #region 仲裁域
                             // 同步段 仲裁域 不为16进制 4位
-                            string[] str_apa = Util.SplitByLen(result[3], 2);
+                            string[] arb_pieces = Util.SplitByLen(result[3], 2);
                             // Field 3 pieces whose first bytes are 0x20, 0x01, 0x0C and 0x04 give
                             // tseg1_af 11 and tseg2_af 3, with brp_af built from 0x20 and what
                             // remains of 0x01.
-                            byte[] arbfreq = Util.StrToHexByte(str_apa[2]);
-                            byte[] arb_freq_int1 = new byte[4];
-                            arb_freq_int1[0] = arbfreq[0];
+                            byte[] tseg1_hex_af = Util.StrToHexByte(arb_pieces[2]);
+                            byte[] tseg1_int_af = new byte[4];
+                            tseg1_int_af[0] = tseg1_hex_af[0];
                             // Only one byte is placed in the four-byte buffer, so this is at most
                             // 255 before the decrement.
-                            int arbitration_freq = BitConverter.ToUInt16(arb_freq_int1, 0);
-                            if (arbitration_freq > 0) arbitration_freq--;
-                            byte[] arbitration_freq_d = Util.intToBytes(arbitration_freq);
-                            aPP.app_conf.can1_conf.tseg1_af = arbitration_freq_d[0];
+                            int tseg1_num_af = BitConverter.ToUInt16(tseg1_int_af, 0);
+                            if (tseg1_num_af > 0) tseg1_num_af--;
+                            byte[] tseg1_af_d = Util.intToBytes(tseg1_num_af);
+                            aPP.app_conf.can1_conf.tseg1_af = tseg1_af_d[0];
 
                             // 同步段 波特率部分 不足16进制 在前面补00 7位
-                            byte[] arbinteg = Util.StrToHexByte(str_apa[3]);
-                            byte[] arb_integ_int1 = new byte[4];
-                            arb_integ_int1[0] = arbinteg[0];
-                            int arb_integ1 = BitConverter.ToUInt16(arb_integ_int1, 0);
+                            byte[] tseg2_hex_af = Util.StrToHexByte(arb_pieces[3]);
+                            byte[] tseg2_int_af = new byte[4];
+                            tseg2_int_af[0] = tseg2_hex_af[0];
+                            int tseg2_num_af = BitConverter.ToUInt16(tseg2_int_af, 0);
                             // Decrement with a floor of zero, as for every tseg and sjw value; brp
                             // is the only field stored as entered.
-                            if (arb_integ1 > 0) arb_integ1--;
-                            byte[] arb_integ2 = Util.intToBytes(arb_integ1);
-                            aPP.app_conf.can1_conf.tseg2_af = arb_integ2[0];
+                            if (tseg2_num_af > 0) tseg2_num_af--;
+                            byte[] tseg2_af_d = Util.intToBytes(tseg2_num_af);
+                            aPP.app_conf.can1_conf.tseg2_af = tseg2_af_d[0];
 
                             // 传输延时 13位  超频系数 与后6位合并
-                            byte[] freqcy = new byte[2];
-                            freqcy[0] = Util.StrToHexByte(str_apa[0])[0];
-                            freqcy[1] = Util.StrToHexByte(str_apa[1])[0];
+                            byte[] brp_bytes_af = new byte[2];
+                            brp_bytes_af[0] = Util.StrToHexByte(arb_pieces[0])[0];
+                            brp_bytes_af[1] = Util.StrToHexByte(arb_pieces[1])[0];
                             // Positions 3 to 8 of piece 1 are cleared for can1 exactly as for
                             // can0.
-                            freqcy[1] = Util.set_bit(freqcy[1], 3, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 4, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 5, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 6, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 7, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 8, false);
-                            uint arb_frequency1 = BitConverter.ToUInt16(freqcy, 0);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 3, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 4, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 5, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 6, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 7, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 8, false);
                             // Stored as a ushort because the high byte can make brp exceed 255.
-                            aPP.app_conf.can1_conf.brp_af = (ushort)arb_frequency1;
+                            aPP.app_conf.can1_conf.brp_af = BitConverter.ToUInt16(brp_bytes_af, 0);
 
                             // 同步跳转值 剩余3位
-                            byte[] sjw_af = Util.StrToHexByte(str_apa[1]);
+                            byte[] sjw_af = Util.StrToHexByte(arb_pieces[1]);
                             // The sjw bits come from the unmodified piece 1, parsed again here,
                             // not from the cleared copy used for brp.
-                            byte c_interactive_af = 0x00;
-                            c_interactive_af = Util.set_bit(c_interactive_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                            byte sjw_bits_af = 0x00;
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                             byte[] sjw_int_af = new byte[4];
-                            sjw_int_af[0] = c_interactive_af;
+                            sjw_int_af[0] = sjw_bits_af;
                             // A collected sjw value of 5 is stored as 4.
                             int sjw_num_af = BitConverter.ToUInt16(sjw_int_af, 0);
                             if (sjw_num_af > 0) sjw_num_af--;
@@ -351,57 +348,56 @@ namespace CAN_HUB
 
                             #region 数据域
                             // 同步段 数据域 不为16进制 4位
-                            string[] str_apa1 = Util.SplitByLen(result[4], 2);
+                            string[] data_pieces = Util.SplitByLen(result[4], 2);
                             // can1's data phase uses field 4, cut into length-2 pieces; fewer than
                             // four pieces fails on the indexing below.
-                            byte[] datafreq = Util.StrToHexByte(str_apa1[2]);
-                            byte[] data_freq_int1 = new byte[4];
-                            data_freq_int1[0] = datafreq[0];
-                            int data_freq1 = BitConverter.ToUInt16(data_freq_int1, 0);
-                            if (data_freq1 > 0) data_freq1--;
-                            byte[] data_freq2 = Util.intToBytes(data_freq1);
-                            aPP.app_conf.can1_conf.tseg1_df = data_freq2[0];
+                            byte[] tseg1_hex_df = Util.StrToHexByte(data_pieces[2]);
+                            byte[] tseg1_int_df = new byte[4];
+                            tseg1_int_df[0] = tseg1_hex_df[0];
+                            int tseg1_num_df = BitConverter.ToUInt16(tseg1_int_df, 0);
+                            if (tseg1_num_df > 0) tseg1_num_df--;
+                            byte[] tseg1_df_d = Util.intToBytes(tseg1_num_df);
+                            aPP.app_conf.can1_conf.tseg1_df = tseg1_df_d[0];
 
                             // 同步段 波特率部分 不足16进制 在前面补00 7位
-                            byte[] datainteg = Util.StrToHexByte(str_apa1[3]);
-                            byte[] data_integ_int1 = new byte[4];
-                            data_integ_int1[0] = datainteg[0];
+                            byte[] tseg2_hex_df = Util.StrToHexByte(data_pieces[3]);
+                            byte[] tseg2_int_df = new byte[4];
+                            tseg2_int_df[0] = tseg2_hex_df[0];
                             // A first byte of 0x02 in piece 3 is stored in tseg2_df as 1.
-                            int data_integ1 = BitConverter.ToUInt16(data_integ_int1, 0);
-                            if (data_integ1 > 0) data_integ1--;
-                            byte[] data_integ2 = Util.intToBytes(data_integ1);
-                            aPP.app_conf.can1_conf.tseg2_df = data_integ2[0];
+                            int tseg2_num_df = BitConverter.ToUInt16(tseg2_int_df, 0);
+                            if (tseg2_num_df > 0) tseg2_num_df--;
+                            byte[] tseg2_df_d = Util.intToBytes(tseg2_num_df);
+                            aPP.app_conf.can1_conf.tseg2_df = tseg2_df_d[0];
 
                             // 传输延时 13位 超频系数 与后6位合并
-                            byte[] data_freqcy = new byte[2];
-                            data_freqcy[0] = Util.StrToHexByte(str_apa1[0])[0];
-                            data_freqcy[1] = Util.StrToHexByte(str_apa1[1])[0];
+                            byte[] brp_bytes_df = new byte[2];
+                            brp_bytes_df[0] = Util.StrToHexByte(data_pieces[0])[0];
+                            brp_bytes_df[1] = Util.StrToHexByte(data_pieces[1])[0];
                             // High-byte clearing for can1's data-phase brp, same positions as
                             // every other brp.
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 3, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 4, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 5, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 6, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 7, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 8, false);
-                            uint data_frequency1 = BitConverter.ToUInt16(data_freqcy, 0);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 3, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 4, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 5, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 6, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 7, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 8, false);
                             // A first byte of 0x0A in piece 0 with a remaining high byte of 0
                             // gives brp_df 10.
-                            aPP.app_conf.can1_conf.brp_df = (ushort)data_frequency1;
+                            aPP.app_conf.can1_conf.brp_df = BitConverter.ToUInt16(brp_bytes_df, 0);
 
                             // 同步跳转值 剩余3位
-                            byte[] sjw_df = Util.StrToHexByte(str_apa1[1]);
+                            byte[] sjw_df = Util.StrToHexByte(data_pieces[1]);
                             // Piece 1 is parsed a second time so the sjw bits come from the
                             // original value before clearing.
-                            byte c_interactive_df = 0x00;
-                            c_interactive_df = Util.set_bit(c_interactive_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                            byte sjw_bits_df = 0x00;
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                             byte[] sjw_int_df = new byte[4];
-                            sjw_int_df[0] = c_interactive_df;
+                            sjw_int_df[0] = sjw_bits_df;
                             // Stored into can1_conf.sjw_df, which completes can1's custom timing.
                             int sjw_num_df = BitConverter.ToUInt16(sjw_int_df, 0);
                             if (sjw_num_df > 0) sjw_num_df--;
@@ -436,11 +432,11 @@ namespace CAN_HUB
                     aPP.app_conf.can2_conf.enable_define_bitrate = 1;
                     if (!txt_baud_c_val_can2.Text.Equals(""))
                     {
-                        string point_temp = txt_baud_c_val_can2.Text.ToString().Replace("(", "");
-                        point_temp = point_temp.Replace(")", "");
+                        string baud_text = txt_baud_c_val_can2.Text.Replace("(", "");
+                        baud_text = baud_text.Replace(")", "");
                         // Comma split for can2; the empty-text case was already rejected above, so
                         // this always has at least one field.
-                        string[] result = point_temp.Split(',');
+                        string[] result = baud_text.Split(',');
                         if (result.Length != 5 || result[3].Length < 8 || result[4].Length < 8)
                         {
                             show_lb_info("校验失败，请输入can2正确的自定义波特率相关值。", Color.Red);
@@ -451,58 +447,57 @@ namespace CAN_HUB
                         {
                             #region 仲裁域
                             // 同步段 仲裁域 不为16进制 4位
-                            string[] str_apa = Util.SplitByLen(result[3], 2);
+                            string[] arb_pieces = Util.SplitByLen(result[3], 2);
                             // The can2 arbitration phase reads piece 2 of field 3 into tseg1_af; a
                             // first byte of 0x1F (31) is stored as 30.
-                            byte[] arbfreq = Util.StrToHexByte(str_apa[2]);
-                            byte[] arb_freq_int1 = new byte[4];
-                            arb_freq_int1[0] = arbfreq[0];
-                            int arbitration_freq = BitConverter.ToUInt16(arb_freq_int1, 0);
-                            if (arbitration_freq > 0) arbitration_freq--;
-                            byte[] arbitration_freq_d = Util.intToBytes(arbitration_freq);
-                            aPP.app_conf.can2_conf.tseg1_af = arbitration_freq_d[0];
+                            byte[] tseg1_hex_af = Util.StrToHexByte(arb_pieces[2]);
+                            byte[] tseg1_int_af = new byte[4];
+                            tseg1_int_af[0] = tseg1_hex_af[0];
+                            int tseg1_num_af = BitConverter.ToUInt16(tseg1_int_af, 0);
+                            if (tseg1_num_af > 0) tseg1_num_af--;
+                            byte[] tseg1_af_d = Util.intToBytes(tseg1_num_af);
+                            aPP.app_conf.can2_conf.tseg1_af = tseg1_af_d[0];
 
                             // 同步段 波特率部分 不足16进制 在前面补00 7位
-                            byte[] arbinteg = Util.StrToHexByte(str_apa[3]);
-                            byte[] arb_integ_int1 = new byte[4];
-                            arb_integ_int1[0] = arbinteg[0];
+                            byte[] tseg2_hex_af = Util.StrToHexByte(arb_pieces[3]);
+                            byte[] tseg2_int_af = new byte[4];
+                            tseg2_int_af[0] = tseg2_hex_af[0];
                             // A first byte of 0 in piece 3 stays 0 in tseg2_af because of the
                             // floor.
-                            int arb_integ1 = BitConverter.ToUInt16(arb_integ_int1, 0);
-                            if (arb_integ1 > 0) arb_integ1--;
-                            byte[] arb_integ2 = Util.intToBytes(arb_integ1);
-                            aPP.app_conf.can2_conf.tseg2_af = arb_integ2[0];
+                            int tseg2_num_af = BitConverter.ToUInt16(tseg2_int_af, 0);
+                            if (tseg2_num_af > 0) tseg2_num_af--;
+                            byte[] tseg2_af_d = Util.intToBytes(tseg2_num_af);
+                            aPP.app_conf.can2_conf.tseg2_af = tseg2_af_d[0];
 
                             // 传输延时 13位  超频系数 与后6位合并
-                            byte[] freqcy = new byte[2];
-                            freqcy[0] = Util.StrToHexByte(str_apa[0])[0];
-                            freqcy[1] = Util.StrToHexByte(str_apa[1])[0];
+                            byte[] brp_bytes_af = new byte[2];
+                            brp_bytes_af[0] = Util.StrToHexByte(arb_pieces[0])[0];
+                            brp_bytes_af[1] = Util.StrToHexByte(arb_pieces[1])[0];
                             // Clearing of piece 1 before it becomes brp_af's high byte, as in the
                             // other channels.
-                            freqcy[1] = Util.set_bit(freqcy[1], 3, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 4, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 5, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 6, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 7, false);
-                            freqcy[1] = Util.set_bit(freqcy[1], 8, false);
-                            uint arb_frequency1 = BitConverter.ToUInt16(freqcy, 0);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 3, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 4, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 5, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 6, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 7, false);
+                            brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 8, false);
                             // Low 0xFF with a remaining high byte of 0x01 would give 0x01FF, which
                             // is 511.
-                            aPP.app_conf.can2_conf.brp_af = (ushort)arb_frequency1;
+                            aPP.app_conf.can2_conf.brp_af = BitConverter.ToUInt16(brp_bytes_af, 0);
 
                             // 同步跳转值 剩余3位
-                            byte[] sjw_af = Util.StrToHexByte(str_apa[1]);
+                            byte[] sjw_af = Util.StrToHexByte(arb_pieces[1]);
                             // Rebuilt from piece 1 of can2's field 3, independent of the brp
                             // calculation above.
-                            byte c_interactive_af = 0x00;
-                            c_interactive_af = Util.set_bit(c_interactive_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                            c_interactive_af = Util.set_bit(c_interactive_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                            byte sjw_bits_af = 0x00;
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                            sjw_bits_af = Util.set_bit(sjw_bits_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                             byte[] sjw_int_af = new byte[4];
-                            sjw_int_af[0] = c_interactive_af;
+                            sjw_int_af[0] = sjw_bits_af;
                             int sjw_num_af = BitConverter.ToUInt16(sjw_int_af, 0);
                             // sjw_af keeps the same minus-one rule, so the byte stored is one
                             // below the collected bits.
@@ -513,54 +508,53 @@ namespace CAN_HUB
 
                             #region 数据域
                             // 同步段 数据域 不为16进制 4位
-                            string[] str_apa1 = Util.SplitByLen(result[4], 2);
+                            string[] data_pieces = Util.SplitByLen(result[4], 2);
                             // can2's data phase starts from field 4, using the same piece
                             // positions as every channel.
-                            byte[] datafreq = Util.StrToHexByte(str_apa1[2]);
-                            byte[] data_freq_int1 = new byte[4];
-                            data_freq_int1[0] = datafreq[0];
-                            int data_freq1 = BitConverter.ToUInt16(data_freq_int1, 0);
-                            if (data_freq1 > 0) data_freq1--;
-                            byte[] data_freq2 = Util.intToBytes(data_freq1);
-                            aPP.app_conf.can2_conf.tseg1_df = data_freq2[0];
+                            byte[] tseg1_hex_df = Util.StrToHexByte(data_pieces[2]);
+                            byte[] tseg1_int_df = new byte[4];
+                            tseg1_int_df[0] = tseg1_hex_df[0];
+                            int tseg1_num_df = BitConverter.ToUInt16(tseg1_int_df, 0);
+                            if (tseg1_num_df > 0) tseg1_num_df--;
+                            byte[] tseg1_df_d = Util.intToBytes(tseg1_num_df);
+                            aPP.app_conf.can2_conf.tseg1_df = tseg1_df_d[0];
 
                             // 同步段 波特率部分 不足16进制 在前面补00 7位
-                            byte[] datainteg = Util.StrToHexByte(str_apa1[3]);
-                            byte[] data_integ_int1 = new byte[4];
-                            data_integ_int1[0] = datainteg[0];
+                            byte[] tseg2_hex_df = Util.StrToHexByte(data_pieces[3]);
+                            byte[] tseg2_int_df = new byte[4];
+                            tseg2_int_df[0] = tseg2_hex_df[0];
                             // tseg2_df for can2: a first byte of 0x08 becomes 7.
-                            int data_integ1 = BitConverter.ToUInt16(data_integ_int1, 0);
-                            if (data_integ1 > 0) data_integ1--;
-                            byte[] data_integ2 = Util.intToBytes(data_integ1);
-                            aPP.app_conf.can2_conf.tseg2_df = data_integ2[0];
+                            int tseg2_num_df = BitConverter.ToUInt16(tseg2_int_df, 0);
+                            if (tseg2_num_df > 0) tseg2_num_df--;
+                            byte[] tseg2_df_d = Util.intToBytes(tseg2_num_df);
+                            aPP.app_conf.can2_conf.tseg2_df = tseg2_df_d[0];
 
                             // 传输延时 13位 超频系数 与后6位合并
-                            byte[] data_freqcy = new byte[2];
-                            data_freqcy[0] = Util.StrToHexByte(str_apa1[0])[0];
-                            data_freqcy[1] = Util.StrToHexByte(str_apa1[1])[0];
+                            byte[] brp_bytes_df = new byte[2];
+                            brp_bytes_df[0] = Util.StrToHexByte(data_pieces[0])[0];
+                            brp_bytes_df[1] = Util.StrToHexByte(data_pieces[1])[0];
                             // Positions 3 to 8 are cleared on can2's data-phase high byte.
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 3, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 4, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 5, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 6, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 7, false);
-                            data_freqcy[1] = Util.set_bit(data_freqcy[1], 8, false);
-                            uint data_frequency1 = BitConverter.ToUInt16(data_freqcy, 0);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 3, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 4, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 5, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 6, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 7, false);
+                            brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 8, false);
                             // brp_df for can2 is stored as the full 16-bit combination.
-                            aPP.app_conf.can2_conf.brp_df = (ushort)data_frequency1;
+                            aPP.app_conf.can2_conf.brp_df = BitConverter.ToUInt16(brp_bytes_df, 0);
 
                             // 同步跳转值 剩余3位
-                            byte[] sjw_df = Util.StrToHexByte(str_apa1[1]);
+                            byte[] sjw_df = Util.StrToHexByte(data_pieces[1]);
                             // Piece 1 again supplies both the brp high byte and these sjw bits.
-                            byte c_interactive_df = 0x00;
-                            c_interactive_df = Util.set_bit(c_interactive_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                            c_interactive_df = Util.set_bit(c_interactive_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                            byte sjw_bits_df = 0x00;
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                            sjw_bits_df = Util.set_bit(sjw_bits_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                             byte[] sjw_int_df = new byte[4];
-                            sjw_int_df[0] = c_interactive_df;
+                            sjw_int_df[0] = sjw_bits_df;
                             int sjw_num_df = BitConverter.ToUInt16(sjw_int_df, 0);
                             if (sjw_num_df > 0) sjw_num_df--;
                             byte[] sjw_df_d = Util.intToBytes(sjw_num_df);
@@ -593,9 +587,9 @@ namespace CAN_HUB
                 // Parsing only happens when the can3 text is non-empty.
                 if (!txt_baud_c_val_can3.Text.Equals(""))
                 {
-                    string point_temp = txt_baud_c_val_can3.Text.ToString().Replace("(", "");
-                    point_temp = point_temp.Replace(")", "");
-                    string[] result = point_temp.Split(',');
+                    string baud_text = txt_baud_c_val_can3.Text.Replace("(", "");
+                    baud_text = baud_text.Replace(")", "");
+                    string[] result = baud_text.Split(',');
                     // Five comma-separated fields, fields 3 and 4 of at least eight characters,
                     // are required; otherwise the save stops with can0 to can2 already updated.
                     if (result.Length != 5 || result[3].Length < 8 || result[4].Length < 8)
@@ -608,56 +602,55 @@ namespace CAN_HUB
                     {
                         #region 仲裁域
                         // 同步段 仲裁域 不为16进制 4位
-                        string[] str_apa = Util.SplitByLen(result[3], 2);
+                        string[] arb_pieces = Util.SplitByLen(result[3], 2);
                         // Piece 2 of can3's field 3: a first byte of 0x0D is stored in tseg1_af as
                         // 12.
-                        byte[] arbfreq = Util.StrToHexByte(str_apa[2]);
-                        byte[] arb_freq_int1 = new byte[4];
-                        arb_freq_int1[0] = arbfreq[0];
-                        int arbitration_freq = BitConverter.ToUInt16(arb_freq_int1, 0);
-                        if (arbitration_freq > 0) arbitration_freq--;
-                        byte[] arbitration_freq_d = Util.intToBytes(arbitration_freq);
-                        aPP.app_conf.can3_conf.tseg1_af = arbitration_freq_d[0];
+                        byte[] tseg1_hex_af = Util.StrToHexByte(arb_pieces[2]);
+                        byte[] tseg1_int_af = new byte[4];
+                        tseg1_int_af[0] = tseg1_hex_af[0];
+                        int tseg1_num_af = BitConverter.ToUInt16(tseg1_int_af, 0);
+                        if (tseg1_num_af > 0) tseg1_num_af--;
+                        byte[] tseg1_af_d = Util.intToBytes(tseg1_num_af);
+                        aPP.app_conf.can3_conf.tseg1_af = tseg1_af_d[0];
 
                         // 同步段 波特率部分 不足16进制 在前面补00 7位
-                        byte[] arbinteg = Util.StrToHexByte(str_apa[3]);
-                        byte[] arb_integ_int1 = new byte[4];
-                        arb_integ_int1[0] = arbinteg[0];
+                        byte[] tseg2_hex_af = Util.StrToHexByte(arb_pieces[3]);
+                        byte[] tseg2_int_af = new byte[4];
+                        tseg2_int_af[0] = tseg2_hex_af[0];
                         // Piece 3 is read as at most 255, then lowered by one for tseg2_af.
-                        int arb_integ1 = BitConverter.ToUInt16(arb_integ_int1, 0);
-                        if (arb_integ1 > 0) arb_integ1--;
-                        byte[] arb_integ2 = Util.intToBytes(arb_integ1);
-                        aPP.app_conf.can3_conf.tseg2_af = arb_integ2[0];
+                        int tseg2_num_af = BitConverter.ToUInt16(tseg2_int_af, 0);
+                        if (tseg2_num_af > 0) tseg2_num_af--;
+                        byte[] tseg2_af_d = Util.intToBytes(tseg2_num_af);
+                        aPP.app_conf.can3_conf.tseg2_af = tseg2_af_d[0];
 
                         // 传输延时 13位  超频系数 与后6位合并
-                        byte[] freqcy = new byte[2];
-                        freqcy[0] = Util.StrToHexByte(str_apa[0])[0];
-                        freqcy[1] = Util.StrToHexByte(str_apa[1])[0];
+                        byte[] brp_bytes_af = new byte[2];
+                        brp_bytes_af[0] = Util.StrToHexByte(arb_pieces[0])[0];
+                        brp_bytes_af[1] = Util.StrToHexByte(arb_pieces[1])[0];
                         // The same clearing calls as every brp high byte, applied to can3's piece
                         // 1.
-                        freqcy[1] = Util.set_bit(freqcy[1], 3, false);
-                        freqcy[1] = Util.set_bit(freqcy[1], 4, false);
-                        freqcy[1] = Util.set_bit(freqcy[1], 5, false);
-                        freqcy[1] = Util.set_bit(freqcy[1], 6, false);
-                        freqcy[1] = Util.set_bit(freqcy[1], 7, false);
-                        freqcy[1] = Util.set_bit(freqcy[1], 8, false);
+                        brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 3, false);
+                        brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 4, false);
+                        brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 5, false);
+                        brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 6, false);
+                        brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 7, false);
+                        brp_bytes_af[1] = Util.set_bit(brp_bytes_af[1], 8, false);
                         // brp_af = low + remaining high × 256, with no subtraction.
-                        uint arb_frequency1 = BitConverter.ToUInt16(freqcy, 0);
-                        aPP.app_conf.can3_conf.brp_af = (ushort)arb_frequency1;
+                        aPP.app_conf.can3_conf.brp_af = BitConverter.ToUInt16(brp_bytes_af, 0);
 
                         // 同步跳转值 剩余3位
-                        byte[] sjw_af = Util.StrToHexByte(str_apa[1]);
+                        byte[] sjw_af = Util.StrToHexByte(arb_pieces[1]);
                         // Collects the six tested bits of piece 1 into the sjw byte for can3's
                         // arbitration phase.
-                        byte c_interactive_af = 0x00;
-                        c_interactive_af = Util.set_bit(c_interactive_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                        c_interactive_af = Util.set_bit(c_interactive_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                        c_interactive_af = Util.set_bit(c_interactive_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                        c_interactive_af = Util.set_bit(c_interactive_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                        c_interactive_af = Util.set_bit(c_interactive_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                        c_interactive_af = Util.set_bit(c_interactive_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                        byte sjw_bits_af = 0x00;
+                        sjw_bits_af = Util.set_bit(sjw_bits_af, 1, (sjw_af[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                        sjw_bits_af = Util.set_bit(sjw_bits_af, 2, (sjw_af[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                        sjw_bits_af = Util.set_bit(sjw_bits_af, 3, (sjw_af[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                        sjw_bits_af = Util.set_bit(sjw_bits_af, 4, (sjw_af[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                        sjw_bits_af = Util.set_bit(sjw_bits_af, 5, (sjw_af[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                        sjw_bits_af = Util.set_bit(sjw_bits_af, 6, (sjw_af[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                         byte[] sjw_int_af = new byte[4];
-                        sjw_int_af[0] = c_interactive_af;
+                        sjw_int_af[0] = sjw_bits_af;
                         // A collected value of 0 and a collected value of 1 both store 0.
                         int sjw_num_af = BitConverter.ToUInt16(sjw_int_af, 0);
                         if (sjw_num_af > 0) sjw_num_af--;
@@ -667,54 +660,53 @@ namespace CAN_HUB
 
                         #region 数据域
                         // 同步段 数据域 不为16进制 4位
-                        string[] str_apa1 = Util.SplitByLen(result[4], 2);
+                        string[] data_pieces = Util.SplitByLen(result[4], 2);
                         // can3's data phase reads pieces 0 to 3 of field 4.
-                        byte[] datafreq = Util.StrToHexByte(str_apa1[2]);
-                        byte[] data_freq_int1 = new byte[4];
-                        data_freq_int1[0] = datafreq[0];
-                        int data_freq1 = BitConverter.ToUInt16(data_freq_int1, 0);
-                        if (data_freq1 > 0) data_freq1--;
-                        byte[] data_freq2 = Util.intToBytes(data_freq1);
-                        aPP.app_conf.can3_conf.tseg1_df = data_freq2[0];
+                        byte[] tseg1_hex_df = Util.StrToHexByte(data_pieces[2]);
+                        byte[] tseg1_int_df = new byte[4];
+                        tseg1_int_df[0] = tseg1_hex_df[0];
+                        int tseg1_num_df = BitConverter.ToUInt16(tseg1_int_df, 0);
+                        if (tseg1_num_df > 0) tseg1_num_df--;
+                        byte[] tseg1_df_d = Util.intToBytes(tseg1_num_df);
+                        aPP.app_conf.can3_conf.tseg1_df = tseg1_df_d[0];
 
                         // 同步段 波特率部分 不足16进制 在前面补00 7位
-                        byte[] datainteg = Util.StrToHexByte(str_apa1[3]);
-                        byte[] data_integ_int1 = new byte[4];
-                        data_integ_int1[0] = datainteg[0];
+                        byte[] tseg2_hex_df = Util.StrToHexByte(data_pieces[3]);
+                        byte[] tseg2_int_df = new byte[4];
+                        tseg2_int_df[0] = tseg2_hex_df[0];
                         // A first byte of 0x06 in piece 3 is stored in tseg2_df as 5.
-                        int data_integ1 = BitConverter.ToUInt16(data_integ_int1, 0);
-                        if (data_integ1 > 0) data_integ1--;
-                        byte[] data_integ2 = Util.intToBytes(data_integ1);
-                        aPP.app_conf.can3_conf.tseg2_df = data_integ2[0];
+                        int tseg2_num_df = BitConverter.ToUInt16(tseg2_int_df, 0);
+                        if (tseg2_num_df > 0) tseg2_num_df--;
+                        byte[] tseg2_df_d = Util.intToBytes(tseg2_num_df);
+                        aPP.app_conf.can3_conf.tseg2_df = tseg2_df_d[0];
 
                         // 传输延时 13位 超频系数 与后6位合并
-                        byte[] data_freqcy = new byte[2];
-                        data_freqcy[0] = Util.StrToHexByte(str_apa1[0])[0];
-                        data_freqcy[1] = Util.StrToHexByte(str_apa1[1])[0];
+                        byte[] brp_bytes_df = new byte[2];
+                        brp_bytes_df[0] = Util.StrToHexByte(data_pieces[0])[0];
+                        brp_bytes_df[1] = Util.StrToHexByte(data_pieces[1])[0];
                         // Clearing positions 3 to 8 before combining into brp_df.
-                        data_freqcy[1] = Util.set_bit(data_freqcy[1], 3, false);
-                        data_freqcy[1] = Util.set_bit(data_freqcy[1], 4, false);
-                        data_freqcy[1] = Util.set_bit(data_freqcy[1], 5, false);
-                        data_freqcy[1] = Util.set_bit(data_freqcy[1], 6, false);
-                        data_freqcy[1] = Util.set_bit(data_freqcy[1], 7, false);
-                        data_freqcy[1] = Util.set_bit(data_freqcy[1], 8, false);
+                        brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 3, false);
+                        brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 4, false);
+                        brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 5, false);
+                        brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 6, false);
+                        brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 7, false);
+                        brp_bytes_df[1] = Util.set_bit(brp_bytes_df[1], 8, false);
                         // Combined little-endian, so piece 0 is the low byte and the cleared piece
                         // 1 the high byte.
-                        uint data_frequency1 = BitConverter.ToUInt16(data_freqcy, 0);
-                        aPP.app_conf.can3_conf.brp_df = (ushort)data_frequency1;
+                        aPP.app_conf.can3_conf.brp_df = BitConverter.ToUInt16(brp_bytes_df, 0);
 
                         // 同步跳转值 剩余3位
-                        byte[] sjw_df = Util.StrToHexByte(str_apa1[1]);
+                        byte[] sjw_df = Util.StrToHexByte(data_pieces[1]);
                         // sjw_df uses piece 1 of field 4 again, parsed fresh without the clearing.
-                        byte c_interactive_df = 0x00;
-                        c_interactive_df = Util.set_bit(c_interactive_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
-                        c_interactive_df = Util.set_bit(c_interactive_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
-                        c_interactive_df = Util.set_bit(c_interactive_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
-                        c_interactive_df = Util.set_bit(c_interactive_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
-                        c_interactive_df = Util.set_bit(c_interactive_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
-                        c_interactive_df = Util.set_bit(c_interactive_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
+                        byte sjw_bits_df = 0x00;
+                        sjw_bits_df = Util.set_bit(sjw_bits_df, 1, (sjw_df[0] & UtilParam.bit_get[7]) == UtilParam.bit_get[7] ? true : false);
+                        sjw_bits_df = Util.set_bit(sjw_bits_df, 2, (sjw_df[0] & UtilParam.bit_get[6]) == UtilParam.bit_get[6] ? true : false);
+                        sjw_bits_df = Util.set_bit(sjw_bits_df, 3, (sjw_df[0] & UtilParam.bit_get[5]) == UtilParam.bit_get[5] ? true : false);
+                        sjw_bits_df = Util.set_bit(sjw_bits_df, 4, (sjw_df[0] & UtilParam.bit_get[4]) == UtilParam.bit_get[4] ? true : false);
+                        sjw_bits_df = Util.set_bit(sjw_bits_df, 5, (sjw_df[0] & UtilParam.bit_get[3]) == UtilParam.bit_get[3] ? true : false);
+                        sjw_bits_df = Util.set_bit(sjw_bits_df, 6, (sjw_df[0] & UtilParam.bit_get[2]) == UtilParam.bit_get[2] ? true : false);
                         byte[] sjw_int_df = new byte[4];
-                        sjw_int_df[0] = c_interactive_df;
+                        sjw_int_df[0] = sjw_bits_df;
                         int sjw_num_df = BitConverter.ToUInt16(sjw_int_df, 0);
                         if (sjw_num_df > 0) sjw_num_df--;
                         byte[] sjw_df_d = Util.intToBytes(sjw_num_df);
