@@ -64,8 +64,8 @@ namespace CAN_HUB
                 string txt = (string)iData.GetData(DataFormats.Text);  //如果是就粘贴到 textBox
                 // The character class covers the CJK Unified Ideographs range, so pasted text
                 // containing Chinese characters is rejected before any other check.
-                bool flag = System.Text.RegularExpressions.Regex.IsMatch(txt, @"[\u4e00-\u9fa5]");
-                if (flag)
+                bool has_chinese = System.Text.RegularExpressions.Regex.IsMatch(txt, @"[\u4e00-\u9fa5]");
+                if (has_chinese)
                 {
                     show_lb_info("粘贴值错误.", Color.Red);
                 }
@@ -74,10 +74,10 @@ namespace CAN_HUB
                     // The expected form has four commas: '(1MHz, 42.1 %),(80.0 %, 836 ns, 12 tq)'
                     // splits into '(1MHz', ' 42.1 %)', '(80.0 %', ' 836 ns' and ' 12 tq)', five
                     // parts, so it passes the count.
-                    string[] paletts = txt.Split(',');
+                    string[] parts = txt.Split(',');
 
                     //  (1MHz, 42.1 %),(80.0 %, 836 ns, 12 tq)
-                    if (paletts.Length != 5)
+                    if (parts.Length != 5)
                     {
                         show_lb_info("粘贴值错误.", Color.Red);
                     }
@@ -222,17 +222,17 @@ namespace CAN_HUB
             {
                 string txt = (string)iData.GetData(DataFormats.Text);  //如果是就粘贴到 textBox
 
-                bool flag = System.Text.RegularExpressions.Regex.IsMatch(txt, @"[\u4e00-\u9fa5]");
-                if (flag)
+                bool has_chinese = System.Text.RegularExpressions.Regex.IsMatch(txt, @"[\u4e00-\u9fa5]");
+                if (has_chinese)
                 {
                     show_lb_info("粘贴值错误.", Color.Red);
                 }
                 else
                 {
-                    string[] paletts = txt.Split(',');
+                    string[] parts = txt.Split(',');
 
                     //  (1MHz, 42.1 %),(80.0 %, 836 ns, 12 tq)
-                    if (paletts.Length != 5)
+                    if (parts.Length != 5)
                     {
                         show_lb_info("粘贴值错误.", Color.Red);
                     }
@@ -262,17 +262,17 @@ namespace CAN_HUB
             {
                 string txt = (string)iData.GetData(DataFormats.Text);  //如果是就粘贴到 textBox
 
-                bool flag = System.Text.RegularExpressions.Regex.IsMatch(txt, @"[\u4e00-\u9fa5]");
-                if (flag)
+                bool has_chinese = System.Text.RegularExpressions.Regex.IsMatch(txt, @"[\u4e00-\u9fa5]");
+                if (has_chinese)
                 {
                     show_lb_info("粘贴值错误.", Color.Red);
                 }
                 else
                 {
-                    string[] paletts = txt.Split(',');
+                    string[] parts = txt.Split(',');
 
                     //  (1MHz, 42.1 %),(80.0 %, 836 ns, 12 tq)
-                    if (paletts.Length != 5)
+                    if (parts.Length != 5)
                     {
                         show_lb_info("粘贴值错误.", Color.Red);
                     }
@@ -636,43 +636,41 @@ namespace CAN_HUB
                 uint id = candata.can_filter_arr[i].can_id;
                 // SetBitValueU with false drops bit 30 (the extended flag) and bit 31 (the valid
                 // flag), leaving the bare ID; for example, 0xC000001A becomes 0x1A.
-                uint tis = (uint)(Util.SetBitValueU(id, 30, false));
-                tis = (uint)(Util.SetBitValueU(tis, 31, false));
+                uint bare_id = Util.SetBitValueU(id, 30, false);
+                bare_id = Util.SetBitValueU(bare_id, 31, false);
 
-                Int64 iret = tis;
-
-                string strDA = Convert.ToString(iret, 16).ToUpper();
-                if (strDA.Length % 2 != 0)
+                string hex_text = Convert.ToString(bare_id, 16).ToUpper();
+                if (hex_text.Length % 2 != 0)
                 {
-                    strDA = "" + strDA;
+                    hex_text = "" + hex_text;
                 }
                 // Standard IDs are padded to three hex digits and extended ones to eight, so 0x1A
                 // shows as 0x01A or as 0x0000001A.
                 if ((candata.can_filter_arr[i].can_id & 0x40000000) == 0)
                 {
-                    strDA = strDA.PadLeft(3, '0');
+                    hex_text = hex_text.PadLeft(3, '0');
                 }
                 else
                 {
-                    strDA = strDA.PadLeft(8, '0');
+                    hex_text = hex_text.PadLeft(8, '0');
                 }
-                dgv_filter_t.Rows[idx].Cells[2].Value = "0x" + strDA;
+                dgv_filter_t.Rows[idx].Cells[2].Value = "0x" + hex_text;
                 // The mask is shown as stored, with no flag bits removed, and is padded by the
                 // same frame-type rule as the ID.
-                strDA = Convert.ToString(candata.can_filter_arr[i].can_mask, 16).ToUpper();
-                if (strDA.Length % 2 != 0)
+                hex_text = Convert.ToString(candata.can_filter_arr[i].can_mask, 16).ToUpper();
+                if (hex_text.Length % 2 != 0)
                 {
-                    strDA = "" + strDA;
+                    hex_text = "" + hex_text;
                 }
                 if ((candata.can_filter_arr[i].can_id & 0x40000000) == 0)
                 {
-                    strDA = strDA.PadLeft(3, '0');
+                    hex_text = hex_text.PadLeft(3, '0');
                 }
                 else
                 {
-                    strDA = strDA.PadLeft(8, '0');
+                    hex_text = hex_text.PadLeft(8, '0');
                 }
-                dgv_filter_t.Rows[idx].Cells[3].Value = "0x" + strDA;
+                dgv_filter_t.Rows[idx].Cells[3].Value = "0x" + hex_text;
                 dgv_filter_t.ClearSelection();
                 // index_tmp is the row count before the add, so both branches select the row just
                 // added. The view then scrolls to the last row.
@@ -729,12 +727,12 @@ namespace CAN_HUB
             {
                 txt_filter_id.Text = "" + 0;
             }
-            string temp_id_str = txt_filter_id.Text.ToString();
+            string temp_id_str = txt_filter_id.Text;
             // The hex text is left-padded to eight characters, turned into bytes by
             // Util.StrToHexByte, and its first four bytes are combined by Util.bytesTouInt2 into
             // tmp_id_uint. That value's uppercase hex form, at least two digits long (0x5 gives
             // 05, 0x123 gives 123), is the key for the duplicate check.
-            string sHEX_sID = txt_filter_id.Text.ToString().PadLeft(8, '0');
+            string sHEX_sID = txt_filter_id.Text.PadLeft(8, '0');
             byte[] sHEX_sID_bytes = Util.StrToHexByte(sHEX_sID);
             byte[] tmp_bytes = new byte[4];
             tmp_bytes[3] = sHEX_sID_bytes[3];
@@ -795,22 +793,22 @@ namespace CAN_HUB
 
                 // The mask goes through the same padding and byte conversion as the ID and is held
                 // to the same frame-type limits.
-                string mask_id_str = txt_filter_maskid.Text.ToString();
-                string mask_id_sHEX_sID = txt_filter_maskid.Text.ToString().PadLeft(8, '0');
+                string mask_id_str = txt_filter_maskid.Text;
+                string mask_id_sHEX_sID = txt_filter_maskid.Text.PadLeft(8, '0');
                 byte[] mask_id_sHEX_sID_bytes = Util.StrToHexByte(mask_id_sHEX_sID);
                 byte[] mask_id_tmp_bytes = new byte[4];
                 mask_id_tmp_bytes[3] = mask_id_sHEX_sID_bytes[3];
                 mask_id_tmp_bytes[2] = mask_id_sHEX_sID_bytes[2];
                 mask_id_tmp_bytes[1] = mask_id_sHEX_sID_bytes[1];
                 mask_id_tmp_bytes[0] = mask_id_sHEX_sID_bytes[0];
-                uint mask_id_tmp_id_uint = Util.bytesTouInt2(mask_id_tmp_bytes, 0);
+                uint mask_uint = Util.bytesTouInt2(mask_id_tmp_bytes, 0);
 
-                if (mask_id_tmp_id_uint > 0x7ff && cmb_filter_f.SelectedIndex == 0)
+                if (mask_uint > 0x7ff && cmb_filter_f.SelectedIndex == 0)
                 {
                     lb_status.Text = "修改失败，掩码超过最大值!(标准帧范围:0~0x7ff  扩展帧范围:0~0x1fffffff)";
                     lb_status.ForeColor = System.Drawing.Color.Red;
                 }
-                else if (mask_id_tmp_id_uint > 0x1fffffff && cmb_filter_f.SelectedIndex == 1)
+                else if (mask_uint > 0x1fffffff && cmb_filter_f.SelectedIndex == 1)
                 {
                     lb_status.Text = "修改失败，掩码超过最大值!(标准帧范围:0~0x7ff  扩展帧范围:0~0x1fffffff)";
                     lb_status.ForeColor = System.Drawing.Color.Red;
@@ -823,43 +821,42 @@ namespace CAN_HUB
                     candata.can_filter_arr[num].can_id = tmp_id_uint;
                     // The displayed ID comes from the X2 key padded to three or eight digits, so a
                     // typed 5 shows as 0x005 for a standard frame.
-                    string strDA2 = temp_id_str.ToUpper();
-                    if (strDA2.Length % 2 != 0)
+                    string id_hex = temp_id_str.ToUpper();
+                    if (id_hex.Length % 2 != 0)
                     {
-                        strDA2 = "" + strDA2;
+                        id_hex = "" + id_hex;
                     }
                     if (cmb_filter_f.SelectedIndex == 0)
                     {
-                        strDA2 = strDA2.PadLeft(3, '0');
+                        id_hex = id_hex.PadLeft(3, '0');
                     }
                     else
                     {
-                        strDA2 = strDA2.PadLeft(8, '0');
+                        id_hex = id_hex.PadLeft(8, '0');
                     }
-                    dgv_filter_t.Rows[idx].Cells[2].Value = "0x" + strDA2;
+                    dgv_filter_t.Rows[idx].Cells[2].Value = "0x" + id_hex;
 
-                    candata.can_filter_arr[num].can_mask = mask_id_tmp_id_uint;
+                    candata.can_filter_arr[num].can_mask = mask_uint;
                     // The mask cell shows the typed text uppercased and padded, not the parsed
                     // value; an empty mask box shows as 0x000 or 0x00000000.
-                    string strDA3 = mask_id_str.ToUpper();
-                    if (strDA3.Length % 2 != 0)
+                    string mask_hex = mask_id_str.ToUpper();
+                    if (mask_hex.Length % 2 != 0)
                     {
-                        strDA3 = "" + strDA3;
+                        mask_hex = "" + mask_hex;
                     }
                     if (cmb_filter_f.SelectedIndex == 0)
                     {
-                        strDA3 = strDA3.PadLeft(3, '0');
+                        mask_hex = mask_hex.PadLeft(3, '0');
                     }
                     else
                     {
-                        strDA3 = strDA3.PadLeft(8, '0');
+                        mask_hex = mask_hex.PadLeft(8, '0');
                     }
-                    dgv_filter_t.Rows[idx].Cells[3].Value = "0x" + strDA3;
+                    dgv_filter_t.Rows[idx].Cells[3].Value = "0x" + mask_hex;
 
                     // Bit 30 of the stored ID is set for an extended frame and cleared for a
                     // standard one, matching the test used when the grid is reloaded.
-                    int index_Type = cmb_filter_f.SelectedIndex; //是否扩展帧
-                    if (index_Type == 0)
+                    if (cmb_filter_f.SelectedIndex == 0) //是否扩展帧
                     {
                         tmp_id = Util.SetBitValueU(candata.can_filter_arr[num].can_id, 30, false);
                         candata.can_filter_arr[num].can_id = (uint)tmp_id;
@@ -886,17 +883,17 @@ namespace CAN_HUB
                     dgv_filter_t.FirstDisplayedScrollingRowIndex = dgv_filter_t.Rows.Count - 1;
 
                     //添加一条滤波设置， 后面的直接无效化
-                    int fg_was_enough = num;
-                    if (fg_was_enough < 0)
+                    int last_valid_slot = num;
+                    if (last_valid_slot < 0)
                     {
-                        fg_was_enough = 0;
+                        last_valid_slot = 0;
                     }
                     // Slots 0 through num get bit 31 set, so the new entry and every entry before
                     // it are valid. Every later slot is replaced by a default can_filter_conf_t,
                     // which restores the unbroken valid prefix that the reload loop relies on.
                     for (int i = 0; i < UtilParam.CAN_FILTER_NUM; i++)
                     {
-                        if (i <= fg_was_enough)
+                        if (i <= last_valid_slot)
                         {
                             //有效格式
                             tmp_id = Util.SetBitValueU(candata.can_filter_arr[i].can_id, 31, true);
@@ -948,14 +945,14 @@ namespace CAN_HUB
                 return;
             }
             int num_count_befor = dgv_filter_t.RowCount;
-            int for_num_curr = num_count_befor;
+            int rows_before_del = num_count_befor;
             long tmp_id = 0;
-            int rowid_befort_del = 0;
+            int deleted_row_index = 0;
             // Only one row is removed per call: the loop breaks after the first selected row that
             // is not the new-row placeholder.
             foreach (DataGridViewRow row in dgv_filter_t.SelectedRows)
             {
-                rowid_befort_del = row.Index;
+                deleted_row_index = row.Index;
                 if (!row.IsNewRow)
                 {
                     dgv_filter_t.Rows.Remove(row);
@@ -964,10 +961,10 @@ namespace CAN_HUB
                     // If a row followed the deleted one, it now sits at the same index and is
                     // selected. Otherwise the new last row is selected, or nothing is selected
                     // when the grid is empty.
-                    if (num_count_befor > rowid_befort_del + 1)
+                    if (num_count_befor > deleted_row_index + 1)
                     {
-                        dgv_filter_t.Rows[rowid_befort_del].Selected = true;
-                        dgv_filter_t.FirstDisplayedScrollingRowIndex = rowid_befort_del;
+                        dgv_filter_t.Rows[deleted_row_index].Selected = true;
+                        dgv_filter_t.FirstDisplayedScrollingRowIndex = deleted_row_index;
                     }
                     else
                     {
@@ -983,9 +980,9 @@ namespace CAN_HUB
                 }
             }
             //缓存滤波组
-            for (int i = 0; i < for_num_curr; i++)
+            for (int i = 0; i < rows_before_del; i++)
             {
-                if (i >= rowid_befort_del)
+                if (i >= deleted_row_index)
                 {
                     // Stops before reading past the array; when the list was full the last slot
                     // gets a filter of its own, whose valid bit is cleared below.
@@ -997,18 +994,18 @@ namespace CAN_HUB
                     candata.can_filter_arr[i] = candata.can_filter_arr[i + 1];
                 }
             }
-            // With zero rows before the call, for_num_curr is raised to 1, so the index below is 0
+            // With zero rows before the call, rows_before_del is raised to 1, so the index below is 0
             // instead of -1.
-            if (for_num_curr == 0)
+            if (rows_before_del == 0)
             {
-                for_num_curr = 1;
+                rows_before_del = 1;
             }
-            tmp_id = Util.SetBitValueU(candata.can_filter_arr[for_num_curr - 1].can_id, 31, false);
-            candata.can_filter_arr[for_num_curr - 1].can_id = (uint)tmp_id;
+            tmp_id = Util.SetBitValueU(candata.can_filter_arr[rows_before_del - 1].can_id, 31, false);
+            candata.can_filter_arr[rows_before_del - 1].can_id = (uint)tmp_id;
             //后到的都无效化
             for (int i = 0; i < UtilParam.CAN_FILTER_NUM; i++)
             {
-                if (i >= for_num_curr)
+                if (i >= rows_before_del)
                 {
                     tmp_id = Util.SetBitValueU(candata.can_filter_arr[i].can_id, 31, false);
                     candata.can_filter_arr[i].can_id = (uint)tmp_id;

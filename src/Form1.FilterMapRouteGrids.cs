@@ -66,7 +66,6 @@ namespace CAN_HUB
 
 
 
-                    long type = 0;
                     
 
                     // An empty ID box is treated as 0 and written back into the box, so the user
@@ -74,20 +73,19 @@ namespace CAN_HUB
                     if (txt_filter_id.Text.Equals(""))
                         txt_filter_id.Text = "0";
 
-                    string l_id = txt_filter_id.Text.ToString();
 
                     // Pads the text to eight characters before Util.StrToHexByte, e.g. "7FF"
                     // becomes "000007FF". Only the first four bytes it returns are combined by
                     // Util.bytesTouInt2.
-                    string h_id = txt_filter_id.Text.ToString().PadLeft(8, '0');
+                    string h_id = txt_filter_id.Text.PadLeft(8, '0');
                     byte[] id_val = Util.StrToHexByte(h_id);
                     byte[] t_val = new byte[4] { id_val[0], id_val[1], id_val[2], id_val[3] };
                        
                     uint t_uint = Util.bytesTouInt2(t_val, 0);
-                    // Rebuilds l_id from the parsed value as uppercase hex. "X2" pads only to two
+                    // l_id is the parsed value written as uppercase hex. "X2" pads only to two
                     // digits, so 0x7FF gives "7FF" and 5 gives "05". This matches how the stored
                     // IDs are formatted in the scan below.
-                    l_id = t_uint.ToString("X2");
+                    string l_id = t_uint.ToString("X2");
 
                     
 
@@ -149,8 +147,7 @@ namespace CAN_HUB
 
                     // The mask is parsed the same way as the ID. An empty mask box becomes
                     // "00000000" and so the value 0.
-                    string l_mid = txt_filter_maskid.Text.ToString();
-                    string h_mid = txt_filter_maskid.Text.ToString().PadLeft(8, '0');
+                    string h_mid = txt_filter_maskid.Text.PadLeft(8, '0');
                     byte[] mid_val = Util.StrToHexByte(h_mid);
                     byte[] mt_val = new byte[4] { mid_val[0], mid_val[1], mid_val[2], mid_val[3] };
                     uint mt_uint = Util.bytesTouInt2(mt_val, 0);
@@ -207,13 +204,11 @@ namespace CAN_HUB
                     // Util.SetBitValueU with false for bits 30 and 31.
                     can_conf.can_filter_arr[index].can_mask = mt_uint;
                     UInt32 val = can_conf.can_filter_arr[index].can_mask;
-                    val = (UInt32)Util.SetBitValueU(val, 30, false);
-                    val = (UInt32)Util.SetBitValueU(val, 31, false);
-                    Int64 i64 = val;
-                    string i64s = System.Convert.ToString(i64, 16);
+                    val = Util.SetBitValueU(val, 30, false);
+                    val = Util.SetBitValueU(val, 31, false);
                     // Convert.ToString with base 16 yields lowercase digits, so the text is
                     // uppercased to match the ID cell style.
-                    l_str = System.Convert.ToString(i64, 16).ToUpper();
+                    l_str = System.Convert.ToString(val, 16).ToUpper();
                     if (l_str.Length % 2 != 0)
                         l_str = l_str + "";
 
@@ -228,15 +223,13 @@ namespace CAN_HUB
                     switch (cmb_filter_f.SelectedIndex)
                     {
                         case 0:
-                            type = Util.SetBitValueU(can_conf.can_filter_arr[index].can_id, 30, false);
-                            can_conf.can_filter_arr[index].can_id = (UInt32)type;
+                            can_conf.can_filter_arr[index].can_id = Util.SetBitValueU(can_conf.can_filter_arr[index].can_id, 30, false);
                             dgv_filter_t.Rows[index].Cells[1].Value = Lang_Param_Common.type_1;
                             
                             break;
                         default:
                            
-                            type = Util.SetBitValueU(can_conf.can_filter_arr[index].can_id, 30, true);
-                            can_conf.can_filter_arr[index].can_id = (UInt32)type;
+                            can_conf.can_filter_arr[index].can_id = Util.SetBitValueU(can_conf.can_filter_arr[index].can_id, 30, true);
                             dgv_filter_t.Rows[index].Cells[1].Value = Lang_Param_Common.type_2;
                             break;
                     }
@@ -465,7 +458,7 @@ namespace CAN_HUB
                 return;
             }
 
-            int cureent_seldev_id = this.com_map_can_chl.SelectedIndex;
+            int cur_chl_index = this.com_map_can_chl.SelectedIndex;
             
 
 
@@ -476,7 +469,7 @@ namespace CAN_HUB
             dgv_map.Rows[e.RowIndex].Selected = true;
             // The editor gets the row index, the channel index and this form. It is modal, so the
             // handler waits here until the editor closes.
-            MapSet_edit_frm mapSet_Edit_frm = new MapSet_edit_frm(e.RowIndex, false, cureent_seldev_id, this);
+            MapSet_edit_frm mapSet_Edit_frm = new MapSet_edit_frm(e.RowIndex, false, cur_chl_index, this);
             mapSet_Edit_frm.Owner = this;
             mapSet_Edit_frm.ShowDialog();
             mapSet_Edit_frm.Dispose();
@@ -589,11 +582,11 @@ namespace CAN_HUB
 
                 dgv_map.Rows[index].Selected = true;
 
-                int cureent_seldev_id = this.com_map_can_chl.SelectedIndex;
+                int cur_chl_index = this.com_map_can_chl.SelectedIndex;
 
 
                 dgv_map.Rows[index].Selected = true;
-                MapSet_edit_frm mapSet_Edit_frm = new MapSet_edit_frm(index, false, cureent_seldev_id, this);
+                MapSet_edit_frm mapSet_Edit_frm = new MapSet_edit_frm(index, false, cur_chl_index, this);
 
 
                 mapSet_Edit_frm.ShowDialog();
@@ -634,7 +627,7 @@ namespace CAN_HUB
         /// 3, so the old row 3 sits at index 2 and is selected. Nothing happens when the first
         /// selected row is at index 0. Exceptions are shown in a message box.
         /// </summary>
-        public static void UpDataGridView(DataGridView dataGridView)//上移
+        public static void MoveUpDataGridView(DataGridView dataGridView)//上移
         {
             try
             {
@@ -697,7 +690,7 @@ namespace CAN_HUB
                     entity.structc.can_frame_map_t can_map = can_conf.can_map_arr[index-1];
                     can_conf.can_map_arr[index-1] = can_conf.can_map_arr[index];
                     can_conf.can_map_arr[index] = can_map;
-                    UpDataGridView(dgv_map);
+                    MoveUpDataGridView(dgv_map);
 
                     dgv_map.Rows[index-1].Selected = true;
                     dgv_map.FirstDisplayedScrollingRowIndex = index-1;
@@ -712,7 +705,7 @@ namespace CAN_HUB
         /// above. For example, with row 2 selected, row 3 is removed and inserted at 2, so the old
         /// row 2 moves to index 3 and is selected. Nothing happens when the last row is selected.
         /// </summary>
-        public static void DownDataGridView(DataGridView dataGridView)//下移
+        public static void MoveDownDataGridView(DataGridView dataGridView)//下移
         {
             try
             {
@@ -782,7 +775,7 @@ namespace CAN_HUB
                         entity.structc.can_frame_map_t can_map = can_conf.can_map_arr[index + 1];
                         can_conf.can_map_arr[index + 1] = can_conf.can_map_arr[index];
                         can_conf.can_map_arr[index] = can_map;
-                        DownDataGridView(dgv_map);
+                        MoveDownDataGridView(dgv_map);
 
                         dgv_map.Rows[index + 1].Selected = true;
                         dgv_map.FirstDisplayedScrollingRowIndex = index + 1;
@@ -822,7 +815,7 @@ namespace CAN_HUB
                 int dev_index = 1;
                 string tmp = "";
 
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < UtilParam.ALL_DEVICE_SIZE; i++)
                 {
 
                     if (((can_conf.router[i] >> 4) & 0x1) == 1 || ((can_conf.router[i] >> 5) & 0x1) == 1 ||
@@ -1116,7 +1109,6 @@ namespace CAN_HUB
                 else if (com_route_can_chl.SelectedIndex == 3)
                     can_conf = aPP.app_conf.can3_conf;
 
-                int k = 0;
                 for (int i = 0; i < dgv_forward_set.Rows.Count; i++)
                 {
                     if (dgv_forward_set.Rows[i].Selected)
@@ -1126,11 +1118,7 @@ namespace CAN_HUB
 
                         byte cur_val = 0x00;
 
-                        // index starts as k but is always replaced by the number parsed from the
-                        // row name on the next line.
-                        int index = k;
-
-                        index = int.Parse(str_name.Substring(2, str_name.Length - 2)) - 1;
+                        int index = int.Parse(str_name.Substring(2, str_name.Length - 2)) - 1;
 
                         int pos = index / 2;
                         if (index % 2 == 0)

@@ -156,24 +156,24 @@ namespace CAN_HUB
                     // tag, such as "CAN1", appears anywhere in column 2. For example, "CAN0,CAN2"
                     // ticks boxes 0 and 2 and unticks 1 and 3. The Enabled flags set above are not
                     // changed here.
-                    string sdev_name  = dgv_forward_set.Rows[k].Cells[2].Value.ToString();
+                    string route_chls  = dgv_forward_set.Rows[k].Cells[2].Value.ToString();
                     cb_route_chl0.Checked = false;
-                    if (sdev_name.IndexOf("CAN0") != -1)
+                    if (route_chls.IndexOf("CAN0") != -1)
                     {
                         cb_route_chl0.Checked = true;
                     }
                     cb_route_chl1.Checked = false;
-                    if (sdev_name.IndexOf("CAN1") != -1)
+                    if (route_chls.IndexOf("CAN1") != -1)
                     {
                         cb_route_chl1.Checked = true;
                     }
                     cb_route_chl2.Checked = false;
-                    if (sdev_name.IndexOf("CAN2") != -1)
+                    if (route_chls.IndexOf("CAN2") != -1)
                     {
                         cb_route_chl2.Checked = true;
                     }
                     cb_route_chl3.Checked = false;
-                    if (sdev_name.IndexOf("CAN3") != -1)
+                    if (route_chls.IndexOf("CAN3") != -1)
                     {
                         cb_route_chl3.Checked = true;
                     }
@@ -307,24 +307,24 @@ namespace CAN_HUB
                     }
                     // The ticks are rebuilt from the column 2 name exactly as in the text-box
                     // loader, and the Enabled flags are left as set above.
-                    string sdev_name = dgv_forward_set.Rows[k].Cells[2].Value.ToString();
+                    string route_chls = dgv_forward_set.Rows[k].Cells[2].Value.ToString();
                     cb_route_chl0.Checked = false;
-                    if (sdev_name.IndexOf("CAN0") != -1)
+                    if (route_chls.IndexOf("CAN0") != -1)
                     {
                         cb_route_chl0.Checked = true;
                     }
                     cb_route_chl1.Checked = false;
-                    if (sdev_name.IndexOf("CAN1") != -1)
+                    if (route_chls.IndexOf("CAN1") != -1)
                     {
                         cb_route_chl1.Checked = true;
                     }
                     cb_route_chl2.Checked = false;
-                    if (sdev_name.IndexOf("CAN2") != -1)
+                    if (route_chls.IndexOf("CAN2") != -1)
                     {
                         cb_route_chl2.Checked = true;
                     }
                     cb_route_chl3.Checked = false;
-                    if (sdev_name.IndexOf("CAN3") != -1)
+                    if (route_chls.IndexOf("CAN3") != -1)
                     {
                         cb_route_chl3.Checked = true;
                     }
@@ -556,20 +556,20 @@ namespace CAN_HUB
                 // sjw count is then one more than its stored register value.
                 byte[] b = new byte[2];
               
-                b[0] = (byte)aPP.app_conf.can0_conf.tseg1_af;
+                b[0] = aPP.app_conf.can0_conf.tseg1_af;
                 short tseg1_af = BitConverter.ToInt16(b, 0); tseg1_af++;
-                b[0] = (byte)aPP.app_conf.can0_conf.tseg2_af;
+                b[0] = aPP.app_conf.can0_conf.tseg2_af;
                 short tseg2_af = BitConverter.ToInt16(b, 0); tseg2_af++;
-                b[0] = (byte)aPP.app_conf.can0_conf.sjw_af;
+                b[0] = aPP.app_conf.can0_conf.sjw_af;
                 short sjw_af = BitConverter.ToInt16(b, 0); sjw_af++;
                 // brp is taken as stored, with no plus one, unlike the tseg and sjw counts.
                 int brp_af = aPP.app_conf.can0_conf.brp_af;
 
-                b[0] = (byte)aPP.app_conf.can0_conf.tseg1_df;
+                b[0] = aPP.app_conf.can0_conf.tseg1_df;
                 short tseg1_df = BitConverter.ToInt16(b, 0); tseg1_df++;
-                b[0] = (byte)aPP.app_conf.can0_conf.tseg2_df;
+                b[0] = aPP.app_conf.can0_conf.tseg2_df;
                 short tseg2_df = BitConverter.ToInt16(b, 0); tseg2_df++;
-                b[0] = (byte)aPP.app_conf.can0_conf.sjw_df;
+                b[0] = aPP.app_conf.can0_conf.sjw_df;
                 short sjw_df = BitConverter.ToInt16(b, 0); sjw_df++;
                 int brp_df = aPP.app_conf.can0_conf.brp_df;
 
