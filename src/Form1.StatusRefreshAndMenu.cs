@@ -69,108 +69,108 @@ namespace CAN_HUB
                 // to 255.
                 Byte[] bt = new byte[2];
                 bt[0] = aPP.app_conf.can2_conf.tseg1_af;
-                int tseg1_af_temp_1 = BitConverter.ToUInt16(bt, 0);
+                int tseg1_af = BitConverter.ToUInt16(bt, 0);
                 // tseg1, tseg2 and sjw are each used plus one in every formula below, while brp is
                 // used exactly as stored.
-                tseg1_af_temp_1++;
+                tseg1_af++;
                 bt[0] = aPP.app_conf.can2_conf.tseg2_af;
-                int tseg2_af_temp_1 = BitConverter.ToUInt16(bt, 0);
-                tseg2_af_temp_1++;
+                int tseg2_af = BitConverter.ToUInt16(bt, 0);
+                tseg2_af++;
                 bt[0] = aPP.app_conf.can2_conf.sjw_af;
-                int sjw_af_temp_1 = BitConverter.ToUInt16(bt, 0);
-                sjw_af_temp_1++;
-                int brp_af_temp_1 = aPP.app_conf.can2_conf.brp_af;
+                int sjw_af = BitConverter.ToUInt16(bt, 0);
+                sjw_af++;
+                int brp_af = aPP.app_conf.can2_conf.brp_af;
 
                 bt[0] = aPP.app_conf.can2_conf.tseg1_df;
-                int tseg1_df_temp_1 = BitConverter.ToUInt16(bt, 0);
-                tseg1_df_temp_1++;
+                int tseg1_df = BitConverter.ToUInt16(bt, 0);
+                tseg1_df++;
                 bt[0] = aPP.app_conf.can2_conf.tseg2_df;
-                int tseg2_df_temp_1 = BitConverter.ToUInt16(bt, 0);
-                tseg2_df_temp_1++;
+                int tseg2_df = BitConverter.ToUInt16(bt, 0);
+                tseg2_df++;
                 bt[0] = aPP.app_conf.can2_conf.sjw_df;
-                int sjw_df_temp_1 = BitConverter.ToUInt16(bt, 0);
-                sjw_df_temp_1++;
-                int brp_df_temp_1 = aPP.app_conf.can2_conf.brp_df;
+                int sjw_df = BitConverter.ToUInt16(bt, 0);
+                sjw_df++;
+                int brp_df = aPP.app_conf.can2_conf.brp_df;
 
                 // Bit rate is 60,000,000 divided by brp and by the quanta sum sjw+tseg1+tseg2,
                 // floored to whole bits per second, then divided by 1000 for kbps. With the seeded
                 // values and sjw_af at 0: 60,000,000 / 3 / (1+14+5) = 1,000,000, shown as 1000.
-                double can_arb_temp_1 = 60000000d / brp_af_temp_1 / (sjw_af_temp_1 + tseg1_af_temp_1 + tseg2_af_temp_1);
-                can_arb_temp_1 = Math.Floor((double)can_arb_temp_1) / 1000;
+                double rate_af_kbps = 60000000d / brp_af / (sjw_af + tseg1_af + tseg2_af);
+                rate_af_kbps = Math.Floor(rate_af_kbps) / 1000;
                 // Sample point is (sjw+tseg1)/(sjw+tseg1+tseg2) as a percentage rounded to two
                 // places; the seeded arbitration values give 15/20 = 75.
-                double can_arb_par_temp_1 = Math.Round(((double)(sjw_af_temp_1 + tseg1_af_temp_1) / (double)(sjw_af_temp_1 + tseg1_af_temp_1 + tseg2_af_temp_1)) * 100, 2);
-                can_arb_par_temp_1 = Math.Round((double)can_arb_par_temp_1, 3);
+                double sample_af_pct = Math.Round(((double)(sjw_af + tseg1_af) / (double)(sjw_af + tseg1_af + tseg2_af)) * 100, 2);
+                sample_af_pct = Math.Round(sample_af_pct, 3);
 
-                String str_temp_b_1 = "";
+                String reg_hex_af = "";
                 // Builds four hex bytes for the arbitration phase: the first byte of brp, a second
                 // brp byte with six flags from sjw merged in, then the first bytes of tseg1 and
                 // tseg2.
-                Byte[] bt_t = Util.intToBytes(sjw_af_temp_1);
-                Byte[] bt_t1 = Util.intToBytes(brp_af_temp_1);
+                Byte[] sjw_af_val = Util.intToBytes(sjw_af);
+                Byte[] brp_af_val = Util.intToBytes(brp_af);
                 // Each of bit_get[0] to bit_get[5] is tested against the first sjw byte. The
-                // result is written into positions 8 down to 3 of bt_t1[1] through Util.set_bit,
+                // result is written into positions 8 down to 3 of brp_af_val[1] through Util.set_bit,
                 // overwriting what brp held at those positions.
-                bt_t1[1] = Util.set_bit(bt_t1[1], 8, (bt_t[0] & ((byte)UtilParam.bit_get[0])) == (byte)UtilParam.bit_get[0] ? true : false);
-                bt_t1[1] = Util.set_bit(bt_t1[1], 7, (bt_t[0] & ((byte)UtilParam.bit_get[1])) == (byte)UtilParam.bit_get[1] ? true : false);
-                bt_t1[1] = Util.set_bit(bt_t1[1], 6, (bt_t[0] & ((byte)UtilParam.bit_get[2])) == ((byte)UtilParam.bit_get[2]) ? true : false);
-                bt_t1[1] = Util.set_bit(bt_t1[1], 5, (bt_t[0] & ((byte)UtilParam.bit_get[3])) == ((byte)UtilParam.bit_get[3]) ? true : false);
-                bt_t1[1] = Util.set_bit(bt_t1[1], 4, (bt_t[0] & ((byte)UtilParam.bit_get[4])) == ((byte)UtilParam.bit_get[4]) ? true : false);
-                bt_t1[1] = Util.set_bit(bt_t1[1], 3, (bt_t[0] & ((byte)UtilParam.bit_get[5])) == ((byte)UtilParam.bit_get[5]) ? true : false);
+                brp_af_val[1] = Util.set_bit(brp_af_val[1], 8, (sjw_af_val[0] & ((byte)UtilParam.bit_get[0])) == (byte)UtilParam.bit_get[0] ? true : false);
+                brp_af_val[1] = Util.set_bit(brp_af_val[1], 7, (sjw_af_val[0] & ((byte)UtilParam.bit_get[1])) == (byte)UtilParam.bit_get[1] ? true : false);
+                brp_af_val[1] = Util.set_bit(brp_af_val[1], 6, (sjw_af_val[0] & ((byte)UtilParam.bit_get[2])) == ((byte)UtilParam.bit_get[2]) ? true : false);
+                brp_af_val[1] = Util.set_bit(brp_af_val[1], 5, (sjw_af_val[0] & ((byte)UtilParam.bit_get[3])) == ((byte)UtilParam.bit_get[3]) ? true : false);
+                brp_af_val[1] = Util.set_bit(brp_af_val[1], 4, (sjw_af_val[0] & ((byte)UtilParam.bit_get[4])) == ((byte)UtilParam.bit_get[4]) ? true : false);
+                brp_af_val[1] = Util.set_bit(brp_af_val[1], 3, (sjw_af_val[0] & ((byte)UtilParam.bit_get[5])) == ((byte)UtilParam.bit_get[5]) ? true : false);
 
-                // ByteToHexStr is given a length of 1, so only bt_t1[0] is formatted; PadLeft
-                // keeps it at two characters.
-                str_temp_b_1 += Util.ByteToHexStr(bt_t1, 1).PadLeft(2, '0');
+                // ByteToHexStr is given a length of 1, so only brp_af_val[0] is formatted;
+                // PadLeft keeps it at two characters.
+                reg_hex_af += Util.ByteToHexStr(brp_af_val, 1).PadLeft(2, '0');
                 // The merged second byte is copied into its own one-byte array because
                 // ByteToHexStr formats from the start of the array.
-                Byte[] t1 = new byte[1];
-                t1[0] = bt_t1[1];
-                str_temp_b_1 += Util.ByteToHexStr(t1, 1).PadLeft(2, '0');
-                // bt_t1 is reused for tseg1 and tseg2 once its merged byte has been written out;
-                // only their first bytes go into the string.
-                bt_t1 = Util.intToBytes(tseg1_af_temp_1);
-                str_temp_b_1 += Util.ByteToHexStr(bt_t1, 1).PadLeft(2, '0');
-                bt_t1 = Util.intToBytes(tseg2_af_temp_1);
-                str_temp_b_1 += Util.ByteToHexStr(bt_t1, 1).PadLeft(2, '0');
+                Byte[] brp_af_hi = new byte[1];
+                brp_af_hi[0] = brp_af_val[1];
+                reg_hex_af += Util.ByteToHexStr(brp_af_hi, 1).PadLeft(2, '0');
+                // brp_af_val is reused for tseg1 and tseg2 once its merged byte has been written
+                // out; only their first bytes go into the string.
+                brp_af_val = Util.intToBytes(tseg1_af);
+                reg_hex_af += Util.ByteToHexStr(brp_af_val, 1).PadLeft(2, '0');
+                brp_af_val = Util.intToBytes(tseg2_af);
+                reg_hex_af += Util.ByteToHexStr(brp_af_val, 1).PadLeft(2, '0');
 
-                String str_temp_b_2 = "";
+                String reg_hex_df = "";
                 // Same packing for the data phase, with sjw_df merged into the second brp_df byte.
-                Byte[] bt_t2 = Util.intToBytes(sjw_df_temp_1);
-                Byte[] bt_t3 = Util.intToBytes(brp_df_temp_1);
-                bt_t3[1] = Util.set_bit(bt_t3[1], 8, (bt_t2[0] & ((byte)UtilParam.bit_get[0])) == (byte)UtilParam.bit_get[0] ? true : false);
-                bt_t3[1] = Util.set_bit(bt_t3[1], 7, (bt_t2[0] & ((byte)UtilParam.bit_get[1])) == (byte)UtilParam.bit_get[1] ? true : false);
-                bt_t3[1] = Util.set_bit(bt_t3[1], 6, (bt_t2[0] & ((byte)UtilParam.bit_get[2])) == ((byte)UtilParam.bit_get[2]) ? true : false);
-                bt_t3[1] = Util.set_bit(bt_t3[1], 5, (bt_t2[0] & ((byte)UtilParam.bit_get[3])) == ((byte)UtilParam.bit_get[3]) ? true : false);
-                bt_t3[1] = Util.set_bit(bt_t3[1], 4, (bt_t2[0] & ((byte)UtilParam.bit_get[4])) == ((byte)UtilParam.bit_get[4]) ? true : false);
-                bt_t3[1] = Util.set_bit(bt_t3[1], 3, (bt_t2[0] & ((byte)UtilParam.bit_get[5])) == ((byte)UtilParam.bit_get[5]) ? true : false);
+                Byte[] sjw_df_val = Util.intToBytes(sjw_df);
+                Byte[] brp_df_val = Util.intToBytes(brp_df);
+                brp_df_val[1] = Util.set_bit(brp_df_val[1], 8, (sjw_df_val[0] & ((byte)UtilParam.bit_get[0])) == (byte)UtilParam.bit_get[0] ? true : false);
+                brp_df_val[1] = Util.set_bit(brp_df_val[1], 7, (sjw_df_val[0] & ((byte)UtilParam.bit_get[1])) == (byte)UtilParam.bit_get[1] ? true : false);
+                brp_df_val[1] = Util.set_bit(brp_df_val[1], 6, (sjw_df_val[0] & ((byte)UtilParam.bit_get[2])) == ((byte)UtilParam.bit_get[2]) ? true : false);
+                brp_df_val[1] = Util.set_bit(brp_df_val[1], 5, (sjw_df_val[0] & ((byte)UtilParam.bit_get[3])) == ((byte)UtilParam.bit_get[3]) ? true : false);
+                brp_df_val[1] = Util.set_bit(brp_df_val[1], 4, (sjw_df_val[0] & ((byte)UtilParam.bit_get[4])) == ((byte)UtilParam.bit_get[4]) ? true : false);
+                brp_df_val[1] = Util.set_bit(brp_df_val[1], 3, (sjw_df_val[0] & ((byte)UtilParam.bit_get[5])) == ((byte)UtilParam.bit_get[5]) ? true : false);
 
-                str_temp_b_2 += Util.ByteToHexStr(bt_t3, 1).PadLeft(2, '0');
-                Byte[] t2 = new byte[1];
-                t2[0] = bt_t3[1];
-                str_temp_b_2 += Util.ByteToHexStr(t2, 1).PadLeft(2, '0');
-                bt_t3 = Util.intToBytes(tseg1_df_temp_1);
-                str_temp_b_2 += Util.ByteToHexStr(bt_t3, 1).PadLeft(2, '0');
-                bt_t3 = Util.intToBytes(tseg2_df_temp_1);
-                str_temp_b_2 += Util.ByteToHexStr(bt_t3, 1).PadLeft(2, '0');
+                reg_hex_df += Util.ByteToHexStr(brp_df_val, 1).PadLeft(2, '0');
+                Byte[] brp_df_hi = new byte[1];
+                brp_df_hi[0] = brp_df_val[1];
+                reg_hex_df += Util.ByteToHexStr(brp_df_hi, 1).PadLeft(2, '0');
+                brp_df_val = Util.intToBytes(tseg1_df);
+                reg_hex_df += Util.ByteToHexStr(brp_df_val, 1).PadLeft(2, '0');
+                brp_df_val = Util.intToBytes(tseg2_df);
+                reg_hex_df += Util.ByteToHexStr(brp_df_val, 1).PadLeft(2, '0');
 
 
                 // Data-phase rate and sample point use the same formulas; the seeded values with
                 // sjw_df at 0 give 60,000,000 / 1 / (1+8+3) = 5,000,000, shown as 5000 kbps, at
                 // 9/12 = 75%.
-                double can_data_temp_1 = 60000000d / brp_df_temp_1 / (sjw_df_temp_1 + tseg1_df_temp_1 + tseg2_df_temp_1);
-                can_data_temp_1 = Math.Floor((double)can_data_temp_1) / 1000;
-                double can_data_par_temp_1 = Math.Round(((double)(sjw_df_temp_1 + tseg1_df_temp_1) / (double)(sjw_df_temp_1 + tseg1_df_temp_1 + tseg2_df_temp_1)) * 100, 2);
-                can_data_par_temp_1 = Math.Round((double)can_data_par_temp_1, 3);
+                double rate_df_kbps = 60000000d / brp_df / (sjw_df + tseg1_df + tseg2_df);
+                rate_df_kbps = Math.Floor(rate_df_kbps) / 1000;
+                double sample_df_pct = Math.Round(((double)(sjw_df + tseg1_df) / (double)(sjw_df + tseg1_df + tseg2_df)) * 100, 2);
+                sample_df_pct = Math.Round(sample_df_pct, 3);
 
                 // The finished text reads like 1000kbps(75%),5000kbps(75%),(60,…,…). The leading
                 // 60 matches the 60,000,000 numerator, and the two groups are the eight-character
                 // hex strings built above.
-                String str_temp_b = can_arb_temp_1 + "kbps(" + can_arb_par_temp_1 + "%)," + can_data_temp_1 + "kbps(" + can_data_par_temp_1 + "%),";
+                String rate_text = rate_af_kbps + "kbps(" + sample_af_pct + "%)," + rate_df_kbps + "kbps(" + sample_df_pct + "%),";
 
-                String str_temp_b_3 = "60," + str_temp_b_1;
-                str_temp_b_3 += "," + str_temp_b_2;
+                String reg_text = "60," + reg_hex_af;
+                reg_text += "," + reg_hex_df;
 
-                txt_baud_c_val_can2.Text = str_temp_b + "(" + str_temp_b_3 + ")";
+                txt_baud_c_val_can2.Text = rate_text + "(" + reg_text + ")";
 
             }
         }
@@ -204,21 +204,20 @@ namespace CAN_HUB
                 UtilParam.rev_len = 0;
                 usb_recv_index = 0;
                 af2d2_serial.Write(tx_frame, 0, tx_frame.Length);
-                Status_Info status_Info = new Status_Info();
 
-                // tout is the length of a complete reply. The loop stops as soon as rev_len equals
-                // it exactly, or after 500 passes of Util.delayUs(1), and then carries on with
-                // whatever length has arrived.
-                int tout = 15, t = 0;
+                // reply_len is the length of a complete reply. The loop stops as soon as rev_len
+                // equals it exactly, or after 500 passes of Util.delayUs(1), and then carries on
+                // with whatever length has arrived.
+                int reply_len = 15, polls = 0;
 
                 while (true)
                 {
-                    if (UtilParam.rev_len == tout)
+                    if (UtilParam.rev_len == reply_len)
                     {
                         break;
                     }
-                    t++;
-                    if (t >= 500)
+                    polls++;
+                    if (polls >= 500)
                     {
                         break;
                     }
@@ -264,9 +263,9 @@ namespace CAN_HUB
                 // 'E.' tail. For a 15-byte reply that is bytes 0 to 10, checked against bytes 11
                 // and 12 with crc[0] first.
                 Byte[] crc_temp = new Byte[UtilParam.rev_len - 4];
-                for (int temp_2 = 0; temp_2 < crc_temp.Length; temp_2++)
+                for (int i = 0; i < crc_temp.Length; i++)
                 {
-                    crc_temp[temp_2] = usb_recv_frame[temp_2];
+                    crc_temp[i] = usb_recv_frame[i];
                 }
                 Byte[] crc = CRC.CRC16(crc_temp);
 
