@@ -484,7 +484,7 @@ namespace CAN_HUB
                 }
                 // Pads to 8 hex digits, so "1a3" becomes "000001a3". The ID boxes have MaxLength
                 // 8, so typed text is never longer.
-                String ss = txt_id_s.Text.ToString().PadLeft(8, '0');
+                String ss = txt_id_s.Text.PadLeft(8, '0');
                 // The padded text goes through Util.StrToHexByte. Its first four bytes are copied
                 // into buff2, and Util.bytesTouInt2 turns them into the ID, stored as int.
                 byte[] buff = Util.StrToHexByte(ss);
@@ -627,7 +627,7 @@ namespace CAN_HUB
                     // four-byte conversion as the source ID.
                     txt_id_d.Text = "" + 0;
                 }
-                ss = txt_id_d.Text.ToString().PadLeft(8, '0');
+                ss = txt_id_d.Text.PadLeft(8, '0');
                 buff = Util.StrToHexByte(ss);
                 buff2 = new byte[4];
                 buff2[3] = buff[3];

@@ -97,10 +97,10 @@ namespace CAN_HUB
             Color color = Color.Blue;
             try
             {
-                int total = (firmware.Length + 511) / 512;
+                int total = (int)Math.Ceiling(firmware.Length / UtilParam.WRITE_PACKAGE_EVERY);
                 for (int j = 0; j < total; j++)
                 {
-                    int n = Math.Min(512, firmware.Length - j * 512);
+                    int n = Math.Min(UtilParam.WRITE_PACKAGE_EVERY_I, firmware.Length - j * UtilParam.WRITE_PACKAGE_EVERY_I);
                     byte[] frame = new byte[9 + n + 4];
                     frame[0] = 0x68;
                     frame[1] = 0x3A;
@@ -111,10 +111,8 @@ namespace CAN_HUB
                     frame[6] = (byte)j;
                     frame[7] = (byte)(n >> 8);
                     frame[8] = (byte)n;
-                    Array.Copy(firmware, j * 512, frame, 9, n);
-                    byte[] crc_data = new byte[9 + n];
-                    Array.Copy(frame, crc_data, crc_data.Length);
-                    byte[] crc = CRC.CRC16(crc_data);
+                    Array.Copy(firmware, j * UtilParam.WRITE_PACKAGE_EVERY_I, frame, 9, n);
+                    byte[] crc = CRC.CRC16_Method_4(frame);
                     frame[9 + n] = crc[0];
                     frame[10 + n] = crc[1];
                     frame[11 + n] = 0x45;

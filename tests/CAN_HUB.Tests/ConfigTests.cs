@@ -129,14 +129,14 @@ namespace CAN_HUB.Tests
         {
             App.WithHub((form, hub) =>
             {
-                FillMaps(form, 32);
+                FillMaps(form, UtilParam.nMAP_GROUP_MAX_NUM);
                 var grid = C<DataGridView>(form, "dgv_map");
-                Assert.Equal(32, grid.RowCount);
+                Assert.Equal(UtilParam.nMAP_GROUP_MAX_NUM, grid.RowCount);
                 Select(grid, 5);
                 Ui.Click(form, "btn_map_del_Click");
                 Ui.Click(form, "com_map_can_chl_SelectionChangeCommitted");
-                Assert.Equal(31, grid.RowCount);
-                Assert.Equal("20->20", grid.Rows[30].Cells[6].Value);
+                Assert.Equal(UtilParam.nMAP_GROUP_MAX_NUM - 1, grid.RowCount);
+                Assert.Equal("20->20", grid.Rows[UtilParam.nMAP_GROUP_MAX_NUM - 2].Cells[6].Value);
             }, read: true);
         }
 

@@ -213,9 +213,9 @@ namespace CAN_HUB.entity.structc
                     all_s += 20;
 
 
-                    // Exactly 32 entries are read, matching the 16 * 2 length of can_map_arr; each
+                    // nMAP_GROUP_MAX_NUM (32) entries are read, the length of can_map_arr; each
                     // is a 144-byte frame map.
-                    for (int i = 0; i < 32; i++)
+                    for (int i = 0; i < UtilParam.nMAP_GROUP_MAX_NUM; i++)
                     {
                         // Slots start null in a new can_conf_t, so each entry must be created
                         // before its fields are set.
@@ -229,8 +229,8 @@ namespace CAN_HUB.entity.structc
                         // can_id is read as Int32, while target_can_id below is read as UInt32 and
                         // cast; both take the same four little-endian bytes, and in an unchecked
                         // context both store the same bit pattern in an int.
-                        app_out.can0_conf.can_map_arr[i].can_id = (int)binaryReader.ReadInt32();
-                        app_out.can0_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(64);
+                        app_out.can0_conf.can_map_arr[i].can_id = binaryReader.ReadInt32();
+                        app_out.can0_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         app_out.can0_conf.can_map_arr[i].target_can_map_enable = binaryReader.ReadByte();
                         app_out.can0_conf.can_map_arr[i].target_can_map_type_sel = binaryReader.ReadByte();
@@ -238,7 +238,7 @@ namespace CAN_HUB.entity.structc
                         app_out.can0_conf.can_map_arr[i].enable = binaryReader.ReadByte();
 
                         app_out.can0_conf.can_map_arr[i].target_can_id = (int)binaryReader.ReadUInt32();
-                        app_out.can0_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(64);
+                        app_out.can0_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         // 4 + 4 + 64 + 4 + 4 + 64 = 144 bytes per entry, so the map table is 32 ×
                         // 144 = 4608 bytes.
@@ -252,8 +252,8 @@ namespace CAN_HUB.entity.structc
                     for (int i = 0; i < UtilParam.CAN_FILTER_NUM; i++)
                     {
                         app_out.can0_conf.can_filter_arr[i] = new can_filter_conf_t();
-                        app_out.can0_conf.can_filter_arr[i].can_id = (uint)binaryReader.ReadUInt32();
-                        app_out.can0_conf.can_filter_arr[i].can_mask = (uint)binaryReader.ReadUInt32();
+                        app_out.can0_conf.can_filter_arr[i].can_id = binaryReader.ReadUInt32();
+                        app_out.can0_conf.can_filter_arr[i].can_mask = binaryReader.ReadUInt32();
                         all_s += 8;
                     }
 
@@ -292,7 +292,7 @@ namespace CAN_HUB.entity.structc
                     all_s += 20;
 
 
-                    for (int i = 0; i < 32; i++)
+                    for (int i = 0; i < UtilParam.nMAP_GROUP_MAX_NUM; i++)
                     {
                         app_out.can1_conf.can_map_arr[i] = new can_frame_map_t();
 
@@ -301,15 +301,15 @@ namespace CAN_HUB.entity.structc
                         app_out.can1_conf.can_map_arr[i].data_len = binaryReader.ReadByte();
                         app_out.can1_conf.can_map_arr[i].reserved1 = binaryReader.ReadByte();
 
-                        app_out.can1_conf.can_map_arr[i].can_id = (int)binaryReader.ReadInt32();
-                        app_out.can1_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(64);
+                        app_out.can1_conf.can_map_arr[i].can_id = binaryReader.ReadInt32();
+                        app_out.can1_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         app_out.can1_conf.can_map_arr[i].target_can_map_enable = binaryReader.ReadByte();
                         app_out.can1_conf.can_map_arr[i].target_can_map_type_sel = binaryReader.ReadByte();
                         app_out.can1_conf.can_map_arr[i].target_data_len = binaryReader.ReadByte();
                         app_out.can1_conf.can_map_arr[i].enable = binaryReader.ReadByte();
                         app_out.can1_conf.can_map_arr[i].target_can_id = (int)binaryReader.ReadUInt32();
-                        app_out.can1_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(64);
+                        app_out.can1_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         all_s += 144;
                     }
@@ -317,8 +317,8 @@ namespace CAN_HUB.entity.structc
                     for (int i = 0; i < UtilParam.CAN_FILTER_NUM; i++)
                     {
                         app_out.can1_conf.can_filter_arr[i] = new can_filter_conf_t();
-                        app_out.can1_conf.can_filter_arr[i].can_id = (uint)binaryReader.ReadUInt32();
-                        app_out.can1_conf.can_filter_arr[i].can_mask = (uint)binaryReader.ReadUInt32();
+                        app_out.can1_conf.can_filter_arr[i].can_id = binaryReader.ReadUInt32();
+                        app_out.can1_conf.can_filter_arr[i].can_mask = binaryReader.ReadUInt32();
                         all_s += 8;
                     }
 
@@ -354,7 +354,7 @@ namespace CAN_HUB.entity.structc
                     all_s += 20;
 
 
-                    for (int i = 0; i < 32; i++)
+                    for (int i = 0; i < UtilParam.nMAP_GROUP_MAX_NUM; i++)
                     {
                         app_out.can2_conf.can_map_arr[i] = new can_frame_map_t();
 
@@ -363,15 +363,15 @@ namespace CAN_HUB.entity.structc
                         app_out.can2_conf.can_map_arr[i].data_len = binaryReader.ReadByte();
                         app_out.can2_conf.can_map_arr[i].reserved1 = binaryReader.ReadByte();
 
-                        app_out.can2_conf.can_map_arr[i].can_id = (int)binaryReader.ReadInt32();
-                        app_out.can2_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(64);
+                        app_out.can2_conf.can_map_arr[i].can_id = binaryReader.ReadInt32();
+                        app_out.can2_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         app_out.can2_conf.can_map_arr[i].target_can_map_enable = binaryReader.ReadByte();
                         app_out.can2_conf.can_map_arr[i].target_can_map_type_sel = binaryReader.ReadByte();
                         app_out.can2_conf.can_map_arr[i].target_data_len = binaryReader.ReadByte();
                         app_out.can2_conf.can_map_arr[i].enable = binaryReader.ReadByte();
                         app_out.can2_conf.can_map_arr[i].target_can_id = (int)binaryReader.ReadUInt32();
-                        app_out.can2_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(64);
+                        app_out.can2_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         all_s += 144;
                     }
@@ -379,8 +379,8 @@ namespace CAN_HUB.entity.structc
                     for (int i = 0; i < UtilParam.CAN_FILTER_NUM; i++)
                     {
                         app_out.can2_conf.can_filter_arr[i] = new can_filter_conf_t();
-                        app_out.can2_conf.can_filter_arr[i].can_id = (uint)binaryReader.ReadUInt32();
-                        app_out.can2_conf.can_filter_arr[i].can_mask = (uint)binaryReader.ReadUInt32();
+                        app_out.can2_conf.can_filter_arr[i].can_id = binaryReader.ReadUInt32();
+                        app_out.can2_conf.can_filter_arr[i].can_mask = binaryReader.ReadUInt32();
                         all_s += 8;
                     }
 
@@ -416,7 +416,7 @@ namespace CAN_HUB.entity.structc
                     all_s += 20;
 
 
-                    for (int i = 0; i < 32; i++)
+                    for (int i = 0; i < UtilParam.nMAP_GROUP_MAX_NUM; i++)
                     {
                         app_out.can3_conf.can_map_arr[i] = new can_frame_map_t();
 
@@ -425,15 +425,15 @@ namespace CAN_HUB.entity.structc
                         app_out.can3_conf.can_map_arr[i].data_len = binaryReader.ReadByte();
                         app_out.can3_conf.can_map_arr[i].reserved1 = binaryReader.ReadByte();
 
-                        app_out.can3_conf.can_map_arr[i].can_id = (int)binaryReader.ReadInt32();
-                        app_out.can3_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(64);
+                        app_out.can3_conf.can_map_arr[i].can_id = binaryReader.ReadInt32();
+                        app_out.can3_conf.can_map_arr[i].can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         app_out.can3_conf.can_map_arr[i].target_can_map_enable = binaryReader.ReadByte();
                         app_out.can3_conf.can_map_arr[i].target_can_map_type_sel = binaryReader.ReadByte();
                         app_out.can3_conf.can_map_arr[i].target_data_len = binaryReader.ReadByte();
                         app_out.can3_conf.can_map_arr[i].enable = binaryReader.ReadByte();
                         app_out.can3_conf.can_map_arr[i].target_can_id = (int)binaryReader.ReadUInt32();
-                        app_out.can3_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(64);
+                        app_out.can3_conf.can_map_arr[i].target_can_data = binaryReader.ReadBytes(UtilParam.MAP_PERGROUP_DATA_MAX_NUM);
 
                         all_s += 144;
                     }
@@ -441,8 +441,8 @@ namespace CAN_HUB.entity.structc
                     for (int i = 0; i < UtilParam.CAN_FILTER_NUM; i++)
                     {
                         app_out.can3_conf.can_filter_arr[i] = new can_filter_conf_t();
-                        app_out.can3_conf.can_filter_arr[i].can_id = (uint)binaryReader.ReadUInt32();
-                        app_out.can3_conf.can_filter_arr[i].can_mask = (uint)binaryReader.ReadUInt32();
+                        app_out.can3_conf.can_filter_arr[i].can_id = binaryReader.ReadUInt32();
+                        app_out.can3_conf.can_filter_arr[i].can_mask = binaryReader.ReadUInt32();
                         all_s += 8;
                     }
 

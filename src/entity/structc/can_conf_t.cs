@@ -100,9 +100,9 @@ namespace CAN_HUB.entity.structc
         public byte reserved3;
 
         /// <summary>
-        /// 16 * 2 = 32 entries, the fixed count APP_CONF.Deserialize reads per channel.
+        /// nMAP_GROUP_MAX_NUM (32) entries, the fixed count APP_CONF.Deserialize reads per channel.
         /// </summary>
-        public can_frame_map_t[] can_map_arr = new can_frame_map_t[16 * 2];// can 转发
+        public can_frame_map_t[] can_map_arr = new can_frame_map_t[UtilParam.nMAP_GROUP_MAX_NUM];// can 转发
         public can_filter_conf_t[] can_filter_arr = new can_filter_conf_t[UtilParam.CAN_FILTER_NUM]; // can filter
         public byte[] router = new byte[UtilParam.ALL_DEVICE_SIZE];// router
     }

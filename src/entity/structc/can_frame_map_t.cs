@@ -20,7 +20,7 @@ namespace CAN_HUB.entity.structc
         /// Written raw, so it must stay 64 bytes long whatever data_len holds; Serialize does not
         /// trim it to data_len.
         /// </summary>
-        public byte[] can_data = new byte[64];
+        public byte[] can_data = new byte[UtilParam.MAP_PERGROUP_DATA_MAX_NUM];
 
         public byte target_can_map_enable;
         public byte target_can_map_type_sel;
@@ -31,7 +31,7 @@ namespace CAN_HUB.entity.structc
         /// </summary>
         public byte enable;
         public int target_can_id;
-        public byte[] target_can_data = new byte[64];
+        public byte[] target_can_data = new byte[UtilParam.MAP_PERGROUP_DATA_MAX_NUM];
 
 
         /// <summary>
