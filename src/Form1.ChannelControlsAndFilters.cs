@@ -729,7 +729,7 @@ namespace CAN_HUB
             }
             string temp_id_str = txt_filter_id.Text;
             // The hex text is left-padded to eight characters, turned into bytes by
-            // Util.StrToHexByte, and its first four bytes are combined by Util.bytesTouInt2 into
+            // Util.StrToHexByte, and its first four bytes are combined by Util.bytesToUInt into
             // tmp_id_uint. That value's uppercase hex form, at least two digits long (0x5 gives
             // 05, 0x123 gives 123), is the key for the duplicate check.
             string sHEX_sID = txt_filter_id.Text.PadLeft(8, '0');
@@ -739,7 +739,7 @@ namespace CAN_HUB
             tmp_bytes[2] = sHEX_sID_bytes[2];
             tmp_bytes[1] = sHEX_sID_bytes[1];
             tmp_bytes[0] = sHEX_sID_bytes[0];
-            uint tmp_id_uint = Util.bytesTouInt2(tmp_bytes, 0);
+            uint tmp_id_uint = Util.bytesToUInt(tmp_bytes, 0);
             temp_id_str = tmp_id_uint.ToString("X2");
             string used_id = "";
             for (int i = 0; i < num; i++)
@@ -801,7 +801,7 @@ namespace CAN_HUB
                 mask_id_tmp_bytes[2] = mask_id_sHEX_sID_bytes[2];
                 mask_id_tmp_bytes[1] = mask_id_sHEX_sID_bytes[1];
                 mask_id_tmp_bytes[0] = mask_id_sHEX_sID_bytes[0];
-                uint mask_uint = Util.bytesTouInt2(mask_id_tmp_bytes, 0);
+                uint mask_uint = Util.bytesToUInt(mask_id_tmp_bytes, 0);
 
                 if (mask_uint > 0x7ff && cmb_filter_f.SelectedIndex == 0)
                 {

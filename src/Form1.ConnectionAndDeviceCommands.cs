@@ -369,12 +369,12 @@ namespace CAN_HUB
                 int timeout = 0;
                 // A reply is treated as complete only at exactly 13 bytes; the frame is read from
                 // usb_recv_frame after the loop.
-                int verflength = 13;
+                int expect_len = 13;
                 // Polls for about 1000 delay steps; it stops early only when rev_len equals 13
                 // exactly, so a reply that overshoots 13 waits for the full timeout.
                 while (true)
                 {
-                    if (UtilParam.rev_len == verflength)
+                    if (UtilParam.rev_len == expect_len)
                     {
                         break;
                     }
@@ -405,7 +405,7 @@ namespace CAN_HUB
                 }
                 // For example, 8 bytes received after the timeout ends up here rather than in the
                 // timeout branch.
-                if (UtilParam.rev_len != verflength)
+                if (UtilParam.rev_len != expect_len)
                 {
                     Console.WriteLine(Util.getTime() + "超时");
                     status_Info.info_str = "返回长度错误.";
@@ -509,11 +509,11 @@ namespace CAN_HUB
                 usb_recv_index = 0;
                 af2d2_serial.Write(resetb, 0, resetb.Length);
                 Status_Info status_Info = new Status_Info();
-                int verflength = 13;
+                int expect_len = 13;
                 int timeout = 0;
                 while (true)
                 {
-                    if (UtilParam.rev_len == verflength)
+                    if (UtilParam.rev_len == expect_len)
                     {
                         break;
                     }
@@ -547,7 +547,7 @@ namespace CAN_HUB
                     reset_save_status = 0;
                     return;
                 }
-                if (UtilParam.rev_len != verflength)
+                if (UtilParam.rev_len != expect_len)
                 {
                     Console.WriteLine(Util.getTime() + "超时");
                     status_Info.info_str = "返回长度错误.";

@@ -76,16 +76,16 @@ namespace CAN_HUB
 
                     // Pads the text to eight characters before Util.StrToHexByte, e.g. "7FF"
                     // becomes "000007FF". Only the first four bytes it returns are combined by
-                    // Util.bytesTouInt2.
+                    // Util.bytesToUInt.
                     string h_id = txt_filter_id.Text.PadLeft(8, '0');
                     byte[] id_val = Util.StrToHexByte(h_id);
-                    byte[] t_val = new byte[4] { id_val[0], id_val[1], id_val[2], id_val[3] };
+                    byte[] id_bytes = new byte[4] { id_val[0], id_val[1], id_val[2], id_val[3] };
                        
-                    uint t_uint = Util.bytesTouInt2(t_val, 0);
+                    uint id_uint = Util.bytesToUInt(id_bytes, 0);
                     // l_id is the parsed value written as uppercase hex. "X2" pads only to two
                     // digits, so 0x7FF gives "7FF" and 5 gives "05". This matches how the stored
                     // IDs are formatted in the scan below.
-                    string l_id = t_uint.ToString("X2");
+                    string l_id = id_uint.ToString("X2");
 
                     
 
@@ -131,14 +131,14 @@ namespace CAN_HUB
                     // (11 bits), and index 1 allows up to 0x1FFFFFFF (29 bits). For example, 0x800
                     // with index 0 is rejected. Every failed check returns before the entry is
                     // touched.
-                    if (t_uint > 0x7ff && cmb_filter_f.SelectedIndex == 0)
+                    if (id_uint > 0x7ff && cmb_filter_f.SelectedIndex == 0)
                     {
                         MessageBox.Show("修改失败，滤波帧类型超过最大值!(标准帧范围:0~0x7ff  扩展帧范围:0~0x1fffffff)");
 
                         return;
                     }
 
-                    if (t_uint > 0x1fffffff && cmb_filter_f.SelectedIndex == 1)
+                    if (id_uint > 0x1fffffff && cmb_filter_f.SelectedIndex == 1)
                     {
                         MessageBox.Show("修改失败，滤波帧类型超过最大值!(标准帧范围:0~0x7ff  扩展帧范围:0~0x1fffffff)");
 
@@ -149,19 +149,19 @@ namespace CAN_HUB
                     // "00000000" and so the value 0.
                     string h_mid = txt_filter_maskid.Text.PadLeft(8, '0');
                     byte[] mid_val = Util.StrToHexByte(h_mid);
-                    byte[] mt_val = new byte[4] { mid_val[0], mid_val[1], mid_val[2], mid_val[3] };
-                    uint mt_uint = Util.bytesTouInt2(mt_val, 0);
+                    byte[] mask_bytes = new byte[4] { mid_val[0], mid_val[1], mid_val[2], mid_val[3] };
+                    uint mask_uint = Util.bytesToUInt(mask_bytes, 0);
 
 
                     // The same per-type limits apply to the mask, again before any write.
-                    if (mt_uint > 0x7ff && cmb_filter_f.SelectedIndex == 0)
+                    if (mask_uint > 0x7ff && cmb_filter_f.SelectedIndex == 0)
                     {
                         MessageBox.Show("修改失败，掩码超过最大值!(标准帧范围:0~0x7ff  扩展帧范围:0~0x1fffffff)");
 
                         return;
                     }
 
-                    if (mt_uint > 0x1fffffff && cmb_filter_f.SelectedIndex == 1)
+                    if (mask_uint > 0x1fffffff && cmb_filter_f.SelectedIndex == 1)
                     {
                         MessageBox.Show("修改失败，掩码超过最大值!(标准帧范围:0~0x7ff  扩展帧范围:0~0x1fffffff)");
 
@@ -175,17 +175,17 @@ namespace CAN_HUB
                     // value.
                     if ((can_conf.can_filter_arr[index].can_id & 0x80000000) == 0x80000000)
                     {
-                        t_uint = t_uint | 0x80000000;
+                        id_uint = id_uint | 0x80000000;
                     }
                     else
                     {
-                        t_uint = t_uint & 0x1FFFFFFF;
+                        id_uint = id_uint & 0x1FFFFFFF;
                     }
 
 
                     // The ID is stored here first. The switch further down reads it back to set or
                     // clear bit 30, so this write must come before that switch.
-                    can_conf.can_filter_arr[index].can_id = t_uint;
+                    can_conf.can_filter_arr[index].can_id = id_uint;
 
                     string l_str = l_id.ToUpper();
                     if (l_id.Length % 2 != 0)
@@ -202,7 +202,7 @@ namespace CAN_HUB
 
                     // The mask is stored as entered. Only the copy shown in the grid goes through
                     // Util.SetBitValueU with false for bits 30 and 31.
-                    can_conf.can_filter_arr[index].can_mask = mt_uint;
+                    can_conf.can_filter_arr[index].can_mask = mask_uint;
                     UInt32 val = can_conf.can_filter_arr[index].can_mask;
                     val = Util.SetBitValueU(val, 30, false);
                     val = Util.SetBitValueU(val, 31, false);
@@ -304,14 +304,14 @@ namespace CAN_HUB
         /// <summary>
         /// Reloads the map grid and then restores the selection and scroll position. The reload
         /// clears the selection, so these steps must come after it. sindex must be a valid row. The
-        /// scroll value comes from dgv_map_cur_index, which dgv_map_CellDoubleClick saves.
+        /// scroll value comes from dgv_map_top_index, which dgv_map_CellDoubleClick saves.
         /// </summary>
         public void reflash_data_edit_map(int sindex)
         {
             com_map_can_chl_SelectionChangeCommitted(null,null);
             dgv_map.ClearSelection();
             dgv_map.Rows[sindex].Selected = true;
-            dgv_map.FirstDisplayedScrollingRowIndex = dgv_map_cur_index;
+            dgv_map.FirstDisplayedScrollingRowIndex = dgv_map_top_index;
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace CAN_HUB
 
             // Saves the top visible row so reflash_data_edit_map can restore the scroll position
             // after the editor reloads the grid.
-            dgv_map_cur_index = dgv_map.FirstDisplayedScrollingRowIndex;
+            dgv_map_top_index = dgv_map.FirstDisplayedScrollingRowIndex;
 
             dgv_map.Rows[e.RowIndex].Selected = true;
             // The editor gets the row index, the channel index and this form. It is modal, so the

@@ -28,7 +28,7 @@ namespace CAN_HUB
         /// Receiver thread, created and started in the constructor; it runs Thread_usb_recv, whose
         /// loop never ends.
         /// </summary>
-        private Thread rev_by_my;
+        private Thread recv_thread;
         /// <summary>
         /// Port polled by the receiver thread; no bytes are read while it is null or closed.
         /// </summary>
@@ -65,7 +65,7 @@ namespace CAN_HUB
         private byte[] usb_recv_frame_temp = new byte[1000];
         private Debug_Rec_Show_Frm debug_Rec_Show;
         private CalForm calForm;
-        private int dgv_map_cur_index;
+        private int dgv_map_top_index;
 
         private int reset_save_status = 0;//0 未重启  1：重启 。  1 状态 ，读取下条指令关闭串口
         private int add_index = 0;
@@ -329,8 +329,8 @@ namespace CAN_HUB
             }
             // The thread starts before Form1_Load runs; it only begins reading once af2d2_serial
             // is set and open.
-            rev_by_my = new Thread(new ThreadStart(Thread_usb_recv));//定义代理
-            rev_by_my.Start();
+            recv_thread = new Thread(new ThreadStart(Thread_usb_recv));//定义代理
+            recv_thread.Start();
 
 
             lb_status.Text = "";
@@ -760,7 +760,7 @@ namespace CAN_HUB
         }
 
         /// <summary>
-        /// Receiver loop run on rev_by_my: each pass reads what the port has buffered and appends
+        /// Receiver loop run on recv_thread: each pass reads what the port has buffered and appends
         /// it to usb_recv_frame. Any exception is swallowed and the loop continues with the next
         /// pass.
         /// </summary>

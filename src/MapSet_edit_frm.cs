@@ -47,7 +47,7 @@ namespace CAN_HUB
             InitializeComponent();
             // Runs right after InitializeComponent, so the language texts replace the designer
             // texts before anything is shown.
-            lang_sense();
+            apply_lang();
             IList<string> can_types = new List<string>();
             can_types.Add(Lang_Param_Common.type_1);
             can_types.Add(Lang_Param_Common.type_2);
@@ -214,7 +214,7 @@ namespace CAN_HUB
         /// lang_user 0 selects Chinese and any other value selects English. Only control texts
         /// change here; the list items come from Lang_Param_Common in the constructor.
         /// </summary>
-        public void lang_sense()
+        public void apply_lang()
         {
             if (UtilParam.lang_user == 0)
             {
@@ -486,14 +486,14 @@ namespace CAN_HUB
                 // 8, so typed text is never longer.
                 String ss = txt_id_s.Text.PadLeft(8, '0');
                 // The padded text goes through Util.StrToHexByte. Its first four bytes are copied
-                // into buff2, and Util.bytesTouInt2 turns them into the ID, stored as int.
+                // into buff2, and Util.bytesToUInt turns them into the ID, stored as int.
                 byte[] buff = Util.StrToHexByte(ss);
                 byte[] buff2 = new byte[4];
                 buff2[3] = buff[3];
                 buff2[2] = buff[2];
                 buff2[1] = buff[1];
                 buff2[0] = buff[0];
-                uint id_value = Util.bytesTouInt2(buff2, 0);
+                uint id_value = Util.bytesToUInt(buff2, 0);
                 (can_conf_value.can_map_arr)[selIndex_all].can_id = (int)id_value;
                 // ID match flag: bit 5, set with 0x20 and cleared with 0xdf.
                 if (cb_s_id.Checked)
@@ -634,7 +634,7 @@ namespace CAN_HUB
                 buff2[2] = buff[2];
                 buff2[1] = buff[1];
                 buff2[0] = buff[0];
-                id_value = Util.bytesTouInt2(buff2, 0);
+                id_value = Util.bytesToUInt(buff2, 0);
                 (can_conf_value.can_map_arr)[selIndex_all].target_can_id = (int)id_value;
                 if (cb_d_id.Checked)
                 {

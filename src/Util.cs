@@ -32,7 +32,7 @@ namespace CAN_HUB
         /// <summary>
         /// Reads four bytes from offset as a big-endian uint.
         /// </summary>
-        public static uint bytesTouInt2(byte[] src, int offset)
+        public static uint bytesToUInt(byte[] src, int offset)
         {
             return (uint)(src[offset] << 24 | src[offset + 1] << 16 | src[offset + 2] << 8 | src[offset + 3]);
         }

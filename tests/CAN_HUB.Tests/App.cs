@@ -28,7 +28,7 @@ namespace CAN_HUB.Tests
             // The run's end must not reach the close handler, which kills the process; the close
             // job is tested in a child process.
             form.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), form, "Form1_FormClosed");
-            Ui.Get<Thread>(form, "rev_by_my").IsBackground = true;
+            Ui.Get<Thread>(form, "recv_thread").IsBackground = true;
             form.Show();
             Ui.Pump(100);
             return form;

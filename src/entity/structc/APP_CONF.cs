@@ -167,7 +167,7 @@ namespace CAN_HUB.entity.structc
 
                         // Writes into the cpu_id array made by APP_INFO's initialiser, so i must
                         // stay below its length of 3.
-                        app_out.app_info.cpu_id[i] = Util.bytesTouInt2(temp, 0);
+                        app_out.app_info.cpu_id[i] = Util.bytesToUInt(temp, 0);
                         all_s += 4;
                     }
 
