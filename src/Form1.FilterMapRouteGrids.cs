@@ -22,7 +22,6 @@ using System.Reflection.Emit;
 
 
 
-using System.IO.Ports;
 using Microsoft.VisualBasic;
 using System.Drawing.Text;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
